@@ -30,7 +30,6 @@ using System.Collections.Generic;
 using SysStartUpHelper;
 using System.Linq;
 using System.ComponentModel.Design;
-using Microsoft.WindowsAPICodePack.Shell;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 

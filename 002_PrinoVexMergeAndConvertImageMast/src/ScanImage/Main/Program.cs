@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using static SysStartUpHelper.ValidateParameters;
 
@@ -27,6 +29,7 @@ namespace ImageViewerPro
                 log4net.Config.XmlConfigurator.Configure();
 
                 m_objLogFile = log4net.LogManager.GetLogger("Program");
+                LoadMagickNative();
                 try
                 {
                     if (!string.IsNullOrEmpty(Common.GetSettingValue("Product Id")))
@@ -69,6 +72,35 @@ namespace ImageViewerPro
             }
 
         }
+
+        [DllImport("libdl.so.2")]
+        private static extern IntPtr dlopen(string p_fileName, int p_flags);
+
+        /// <summary>
+        /// On Linux, loads Magick.NET's native library with its own symbols first (RTLD_NOW | RTLD_DEEPBIND),
+        /// after System.Drawing, so that the two can share the process. Once, before any Magick call.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void LoadMagickNative()
+        {
+            string strMessage = "LoadMagickNative";
+            try
+            {
+                if (m_bMagickLoaded || !RuntimeInformation.IsOSPlatform(OSPlatform.Linux))
+                    return;
+                m_bMagickLoaded = true;
+                new System.Drawing.Bitmap(1, 1).Dispose();
+                string arch = RuntimeInformation.ProcessArchitecture == Architecture.Arm64 ? "arm64" : "x64";
+                string path = Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "libMagick.Native-Q8-" + arch + ".dll.so");
+                if (dlopen(path, 2 | 8) == IntPtr.Zero)
+                    log4net.LogManager.GetLogger("Program").Error("Function Name" + strMessage + " could not load " + path);
+            }
+            catch (Exception ex)
+            {
+                log4net.LogManager.GetLogger("Program").Error("Function Name" + strMessage + ex);
+            }
+        }
+        private static bool m_bMagickLoaded;
 
         /// <summary>
         /// check if app is running or not
