@@ -10,7 +10,6 @@ using log4net;
 using System.Runtime.CompilerServices;
 using ImageViewerPro.Classes;
 using System.Drawing.Imaging;
-using Aspose.Imaging.FileFormats.Gif;
 using ImageMagick;
 
 namespace ImageViewerPro
