@@ -542,10 +542,10 @@ namespace ImageViewerPro
         public MagickImage ProcessHEICConversion(MagickImage image)
         {
             if (SetImgQCbox.Checked)
-                image.Quality = decimal.ToInt32(ImgQuality.Value);
+                image.Quality = (uint)decimal.ToInt32(ImgQuality.Value);
             if (RsizeImgCbox.Checked)
             {
-                image.Resize((int)decimal.ToInt32(SetWidthbox.Value), (int)decimal.ToInt32(SetHeightbox.Value));
+                image.Resize((uint)decimal.ToInt32(SetWidthbox.Value), (uint)decimal.ToInt32(SetHeightbox.Value));
             }
             return image;
         }

@@ -3015,7 +3015,7 @@ namespace ImageViewerPro
                 {
                     using (var overlayImage = new ImageMagick.MagickImage(imageJPg))
                     {
-                        image.Composite(overlayImage, image.Width / 2, image.Height / 2, ImageMagick.CompositeOperator.Over);
+                        image.Composite(overlayImage, (int)image.Width / 2, (int)image.Height / 2, ImageMagick.CompositeOperator.Over);
                     }
 
                     using (var memoryStream = new MemoryStream())
@@ -3122,7 +3122,7 @@ namespace ImageViewerPro
                     {
                         using (var overlayImage = new ImageMagick.MagickImage(imageJPg))
                         {
-                            image.Composite(overlayImage, image.Width / 2, image.Height / 2, ImageMagick.CompositeOperator.Over);
+                            image.Composite(overlayImage, (int)image.Width / 2, (int)image.Height / 2, ImageMagick.CompositeOperator.Over);
                             ImageMagick.MagickImage img = m_objScanPresenter.ProcessHEICConversion(image);
                             img.Write(outputPath);
                         }
@@ -3168,7 +3168,7 @@ namespace ImageViewerPro
                     {
                         using (var overlayImage = new ImageMagick.MagickImage(imageJPg))
                         {
-                            image.Composite(overlayImage, image.Width / 2, image.Height / 2, ImageMagick.CompositeOperator.Over);
+                            image.Composite(overlayImage, (int)image.Width / 2, (int)image.Height / 2, ImageMagick.CompositeOperator.Over);
                             ImageMagick.MagickImage img = m_objScanPresenter.ProcessHEICConversion(image);
                             img.Write(outputPath);
                         }

@@ -56,7 +56,7 @@ namespace ImageViewerPro
 		bool flag = false;
 
 		private string m_licPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\unis000.dat";
-		public static Dictionary<string, string> ConvertdFiles;
+		public static Dictionary<string, string> ConvertdFiles = new Dictionary<string, string>();
 
 		string Convetedfilname = null;
 		BackgroundWorker m_copyImages;
@@ -296,6 +296,22 @@ namespace ImageViewerPro
 					this.Invoke(new MethodInvoker(BindFilesGrid));
 				}
 
+			}
+			catch (Exception objException)
+			{
+				// Log message
+				m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name: " + strFunctionName + objException);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void BindFilesGrid()
+		{
+			string strFunctionName = "BindFilesGrid";
+			try
+			{
+				gv_Files.DataSource = m_objDataTable;
+				m_objPresenter.SetColumnsWidth();
 			}
 			catch (Exception objException)
 			{

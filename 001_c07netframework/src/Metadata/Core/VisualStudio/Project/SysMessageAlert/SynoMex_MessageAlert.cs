@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
+using GalneVan.Tools;
 
 namespace GalneVan.Widgets.SysMessageAlert
 {
@@ -40,6 +41,12 @@ namespace GalneVan.Widgets.SysMessageAlert
             SetAlertImage(alertType);
             Text = caption;
             ShowDialog();
+        }
+
+        protected override DialogResult ShowAlertMessage(Choice choice, string caption, string message, MessageAlertType alertType)
+        {
+            ShowAlert(choice, caption, message, alertType);
+            return DialogResult;
         }
         /// <summary>
         /// This is input message function.

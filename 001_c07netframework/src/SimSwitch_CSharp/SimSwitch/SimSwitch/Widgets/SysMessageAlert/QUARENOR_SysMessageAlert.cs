@@ -1,6 +1,7 @@
 namespace GalneVan.Widgets.SysMessageAlert
 {
     using System;
+    using GalneVan.Tools;
     using System.ComponentModel;
     using System.Drawing;
     using System.IO;
@@ -85,9 +86,16 @@ namespace GalneVan.Widgets.SysMessageAlert
         {
             this.ApplyChoiceButtons(p_enmAlertType);
             this.SetMessageText(p_strMesageText);
+            this.UpdateMessageType(p_enmMessageType);
             this.Text = p_strProductName;
 
             base.ShowDialog();
+        }
+
+        protected override DialogResult ShowAlertMessage(Choice p_enmAlertType, string p_strProductName, string p_strMesageText, MessageAlertType p_enmMessageType)
+        {
+            this.ShowAlert(p_enmAlertType, p_strProductName, p_strMesageText, p_enmMessageType);
+            return this.DialogResult;
         }
 
         internal void SetMessageText(string p_strMesageText)

@@ -1,6 +1,7 @@
 namespace GalneVan.Widgets.SysMessageAlert
 {
     using System;
+    using GalneVan.Tools;
     using System.Reflection;
     using System.Windows.Forms;
 
