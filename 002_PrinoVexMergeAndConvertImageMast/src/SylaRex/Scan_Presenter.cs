@@ -20,7 +20,6 @@ using GalneVan.Tools.SysButton;
 using GalneVan.Tools.SysPanel;
 using GalneVan.Tools.SysDataGridView;
 using GalneVan.Tools.SysMenuStrip;
-using GalneVan.Tools.SysToolTip;
 using GalneVan.Tools.SysTableLayout;
 using System.Drawing;
 

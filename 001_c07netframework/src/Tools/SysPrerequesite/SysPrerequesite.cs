@@ -121,7 +121,7 @@ namespace GalneVan.Tools.SysPrerequesite
                
                 _objDataTable = new System.Data.DataTable();
                 _objDataTable.Columns.Add("Component", typeof(string));
-                _objDataTable.Columns.Add("Status", typeof(System.Drawing.Image));
+                _objDataTable.Columns.Add("Status", typeof(System.Drawing.Bitmap));
                 _objDataTable.Columns.Add("IsStatus", typeof(string));
                 _objDataTable.Columns.Add("Reason", typeof(string));
 
@@ -242,7 +242,7 @@ namespace GalneVan.Tools.SysPrerequesite
             {
                 _objDataTable = new System.Data.DataTable();
                 _objDataTable.Columns.Add("Component", typeof(string));
-                _objDataTable.Columns.Add("Status", typeof(System.Drawing.Image));
+                _objDataTable.Columns.Add("Status", typeof(System.Drawing.Bitmap));
                 _objDataTable.Columns.Add("IsStatus", typeof(string));
                 _objDataTable.Columns.Add("Reason", typeof(string));
 

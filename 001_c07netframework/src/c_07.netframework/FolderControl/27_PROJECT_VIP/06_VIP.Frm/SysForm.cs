@@ -273,12 +273,12 @@ namespace GalneVan.Tools.SysForm
         private void OnPaintHandler(object sender, PaintEventArgs e)
         {
             Pen myPen = null;
-            IntPtr hwnd = GetFocus();
-            Control m_objControlFocus = Control.FromHandle(hwnd);
             Color l_clrHighLight = System.Drawing.Color.Orange;
             Color l_PanelColor = System.Drawing.Color.FromArgb(227, 239, 255);
             try
             {
+                IntPtr hwnd = GetFocus();
+                Control m_objControlFocus = Control.FromHandle(hwnd);
                 if (m_objControlFocus is TextBox && m_objControlFocus.Parent != null)
                 {
                     if (m_objControlFocus.Parent.BackColor != l_PanelColor)

@@ -1,0 +1,267 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GalneVan.Library;
+using GalneVan.Tools.SysPrerequesite;
+using GalneVan.Widgets.SysBatchBrowse;
+using Xunit;
+using SysGrid = GalneVan.Tools.SysDataGridView.SysDataGridView;
+
+namespace ImageViewerPro.Tests
+{
+    /// <summary>
+    /// The GalneVan library's own jobs (Prerequesite, SysBatchBrowse, RecentFiles, SysDataGridView, SysForm and
+    /// the movable Sys* controls), driven through the library's classes as a caller uses them.
+    /// </summary>
+    public class LibraryJobsTests
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        private static T Field<T>(object p_objOwner, string p_strName)
+        {
+            return (T)p_objOwner.GetType().GetField(p_strName, Any).GetValue(p_objOwner);
+        }
+
+        /// <summary>Calls a control's own (non-public) member, as the window system would on an event.</summary>
+        private static void Raise(object p_objTarget, Type p_objType, string p_strMethod, params object[] p_arrArgs)
+        {
+            p_objType.GetMethods(Any).First(m => m.Name == p_strMethod && m.GetParameters().Length == p_arrArgs.Length).Invoke(p_objTarget, p_arrArgs);
+        }
+
+        /// <summary>The folder the test's copy of an assembly was built to (the tests run on shadow copies).</summary>
+        private static string BuildFolder(Type p_objType)
+        {
+            return Path.GetDirectoryName(new Uri(p_objType.Assembly.CodeBase).LocalPath);
+        }
+
+        private static Color Middle(Image p_objImage)
+        {
+            Bitmap l_objBitmap = new Bitmap(p_objImage);
+            return l_objBitmap.GetPixel(l_objBitmap.Width / 2, l_objBitmap.Height / 2);
+        }
+
+        /// <summary>Closes the dialog after p_objCheck has looked at it, so that nothing can hang.</summary>
+        private static void ShowAndCheck(Form p_objForm, Action p_objCheck)
+        {
+            Exception l_objError = null;
+            System.Windows.Forms.Timer l_objTimer = new System.Windows.Forms.Timer { Interval = 200 };
+            l_objTimer.Tick += (sender, e) =>
+            {
+                l_objTimer.Stop();
+                try { p_objCheck(); }
+                catch (Exception ex) { l_objError = ex; }
+                if (p_objForm.Visible)
+                    p_objForm.Close();
+            };
+            l_objTimer.Start();
+            try
+            {
+                p_objForm.ShowDialog();
+            }
+            finally
+            {
+                l_objTimer.Dispose();
+            }
+            if (l_objError != null)
+                throw new Exception(l_objError.Message, l_objError);
+        }
+
+        /// <summary>
+        /// L4: the selected checks are listed with the pass/fail image of the form's image list, a row click shows that
+        /// row's details, OK closes. (Only local checks: the two internet checks stay off.)
+        /// </summary>
+        [Fact]
+        public void Prerequesite_ListsChecksWithPassFailImages_RowClickShowsDetails_OkCloses()
+        {
+            Requisite l_objRequisite = new Requisite { AdobeReader = true, FrameWork35 = true };
+            using (Prerequesite l_objForm = new Prerequesite(l_objRequisite))
+            {
+                ImageList l_objImages = Field<ImageList>(l_objForm, "imageList");
+                DataGridView l_objGrid = Field<DataGridView>(l_objForm, "PrerequisteDataGridView");
+                Label l_lblDetails = Field<Label>(l_objForm, "ActionLabel");
+                string l_strFirstDetails = null, l_strClickedDetails = null;
+                ShowAndCheck(l_objForm, () =>
+                {
+                    Assert.IsType<DataGridViewImageColumn>(l_objGrid.Columns["Status"]);
+                    // Adobe Reader is not in this machine's registry; the .NET 3.5 check counts an unreadable key as present.
+                    Assert.Equal("Adobe Reader", l_objGrid[0, 0].Value);
+                    Assert.Equal(Middle(l_objImages.Images[1]), Middle((Image)l_objGrid[1, 0].Value));
+                    Assert.Equal(".Net Framework 3.5", l_objGrid[0, 1].Value);
+                    Assert.Equal(Middle(l_objImages.Images[0]), Middle((Image)l_objGrid[1, 1].Value));
+                    l_strFirstDetails = l_lblDetails.Text;
+                    Raise(l_objForm, typeof(Prerequesite), "PrerequisteDataGridView_CellClick", l_objGrid, new DataGridViewCellEventArgs(0, 1));
+                    l_strClickedDetails = l_lblDetails.Text;
+                    Field<Button>(l_objForm, "sysButton_Ok").PerformClick();
+                });
+
+                Assert.Equal("Adobe Reader is not installed on the machine.", l_strFirstDetails);
+                Assert.Equal(".Net Framework 3.5 is installed on the machine.", l_strClickedDetails);
+                Assert.True(l_objForm.m_OkButtonClick);
+                Assert.False(l_objForm.Visible);
+            }
+        }
+
+        /// <summary>
+        /// L5 (rule): a dropped file whose icon cannot be had (SysIconExtractor needs Windows shell32) is not added,
+        /// and the drop handler's own catch keeps the error from reaching the caller.
+        /// </summary>
+        [Fact]
+        public void SysBatchBrowse_DropFileWithoutIcon_IsNotAddedAndDoesNotThrow()
+        {
+            string l_strFile = Path.Combine(Path.GetTempPath(), "gvdrop" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(l_strFile, "x");
+            try
+            {
+                using (SysBatchBrowse l_objBrowse = new SysBatchBrowse())
+                {
+                    DataObject l_objData = new DataObject(DataFormats.FileDrop, new[] { l_strFile });
+                    Raise(l_objBrowse, typeof(SysBatchBrowse), "DataGridViewFiles_DragDrop", l_objBrowse, new DragEventArgs(l_objData, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+
+                    Assert.Empty(l_objBrowse.m_arlPathLists);
+                    Assert.Equal(0, Field<DataGridView>(l_objBrowse, "dataGridViewFiles").Rows.Count);
+                }
+            }
+            finally
+            {
+                File.Delete(l_strFile);
+            }
+        }
+
+        /// <summary>
+        /// L6: Add puts the file on top of the recent-files menu (its click gives the path) and into Sys.rf;
+        /// the next run's Init builds the menu from Sys.rf and then removes the file.
+        /// </summary>
+        [Fact]
+        public void RecentFiles_AddThenNextRunInit_MenuComesBackFromSysRf()
+        {
+            string l_strOldDir = Environment.CurrentDirectory;
+            string l_strDir = Path.Combine(Path.GetTempPath(), "gvrf" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Directory.CreateDirectory(l_strDir);
+            string l_strFile = Path.Combine(l_strDir, "photo.png");
+            File.WriteAllText(l_strFile, "x");
+            try
+            {
+                Environment.CurrentDirectory = l_strDir;
+                string l_strClicked = null;
+                RecentFiles.MethodToCall l_objOnClick = (sender, e) => l_strClicked = (string)((ToolStripItem)sender).Tag;
+
+                ToolStripMenuItem l_mnuFirstRun = new ToolStripMenuItem("Recent Files");
+                RecentFiles.Init(l_mnuFirstRun, l_objOnClick);
+                RecentFiles.Add(ref l_mnuFirstRun, l_strFile, l_objOnClick);
+                Assert.Equal(l_strFile, l_mnuFirstRun.DropDownItems[0].Text);
+                l_mnuFirstRun.DropDownItems[0].PerformClick();
+                Assert.Equal(l_strFile, l_strClicked);
+                Assert.Equal(new[] { l_strFile }, File.ReadAllLines(Path.Combine(l_strDir, "Sys.rf")));
+
+                ToolStripMenuItem l_mnuNextRun = new ToolStripMenuItem("Recent Files");
+                RecentFiles.Init(l_mnuNextRun, l_objOnClick);
+                Assert.Equal(l_strFile, (string)l_mnuNextRun.DropDownItems.Cast<ToolStripItem>().Single().Tag);
+                Assert.False(File.Exists(Path.Combine(l_strDir, "Sys.rf")));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = l_strOldDir;
+                Directory.Delete(l_strDir, true);
+            }
+        }
+
+        /// <summary>L7: the virtual data source shows the DataTable's rows; header clicks sort ascending, then descending.</summary>
+        [Fact]
+        public void SysDataGridView_VirtualSource_HeaderClickSortsAscendingThenDescending()
+        {
+            DataTable l_tblFiles = new DataTable();
+            l_tblFiles.Columns.Add("Name", typeof(string));
+            l_tblFiles.Columns.Add("Size", typeof(long));
+            l_tblFiles.Rows.Add("b.png", 20L);
+            l_tblFiles.Rows.Add("a.png", 300L);
+            l_tblFiles.Rows.Add("c.png", 1L);
+            using (Form l_objForm = new Form())
+            using (SysGrid l_objGrid = new SysGrid { VirtualMode = true })
+            {
+                l_objGrid.Columns.Add("Name", "Name");
+                l_objGrid.Columns.Add("Size", "Size");
+                l_objForm.Controls.Add(l_objGrid);
+                l_objGrid.SetVirtualDataSource(l_tblFiles);
+                Func<int, string> l_objColumn = p_intColumn => string.Join(",", Enumerable.Range(0, l_objGrid.RowCount).Select(r => l_objGrid[p_intColumn, r].Value.ToString()));
+                Action<int> l_objHeaderClick = p_intColumn => Raise(l_objGrid, typeof(DataGridView), "OnColumnHeaderMouseClick",
+                    new DataGridViewCellMouseEventArgs(p_intColumn, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
+
+                Assert.Equal("b.png,a.png,c.png", l_objColumn(0));
+                l_objHeaderClick(1);
+                Assert.Equal("1,20,300", l_objColumn(1));
+                l_objHeaderClick(1);
+                Assert.Equal("300,20,1", l_objColumn(1));
+                Assert.Equal("a.png,b.png,c.png", l_objColumn(0));
+            }
+        }
+
+        /// <summary>A caller's SysForm, as callers derive it: its controls get the SysForm handlers.</summary>
+        private sealed class CallerForm : GalneVan.Tools.SysForm.SysForm
+        {
+            public readonly Panel Panel = new Panel { Dock = DockStyle.Bottom, Height = 40 };
+            public readonly Button Button = new Button { Text = "Convert", Location = new Point(10, 60) };
+            public readonly GalneVan.Tools.SysPanel.SysPanel TitlePanel = new GalneVan.Tools.SysPanel.SysPanel { Dock = DockStyle.Top, Height = 30, Movable = true };
+            public readonly GalneVan.Tools.SysLabel.SysLabel TitleLabel = new GalneVan.Tools.SysLabel.SysLabel { Text = "Title", Location = new Point(5, 5), Movable = true };
+
+            public CallerForm()
+            {
+                TitlePanel.Controls.Add(TitleLabel);
+                Controls.Add(Button);
+                Controls.Add(Panel);
+                Controls.Add(TitlePanel);
+                RegisterControlEvents(Controls);
+            }
+        }
+
+        /// <summary>
+        /// L8: on a SysForm the button gets the satellite highlight image while the mouse is over it, a panel paints
+        /// (its focus-frame handler keeps the missing Windows GetFocus inside its catch), and a movable SysPanel or
+        /// SysLabel drags the form by the mouse's move.
+        /// </summary>
+        [Fact]
+        public void SysForm_ButtonHighlight_PanelPaints_MovablePanelAndLabelDragTheForm()
+        {
+            // SysForm reads <GalneVan.dll folder> + "\SatelliteAssembly.dll"; on Linux that names this file.
+            string l_strBin = Path.GetDirectoryName(typeof(GalneVan.Tools.SysForm.SysForm).Assembly.Location);
+            File.Copy(Path.Combine(BuildFolder(typeof(GalneVan.Tools.SysForm.SysForm)), "SatelliteAssembly.dll"), l_strBin + "\\SatelliteAssembly.dll", true);
+            try
+            {
+                ShowCallerForm();
+            }
+            finally
+            {
+                File.Delete(l_strBin + "\\SatelliteAssembly.dll");
+            }
+        }
+
+        private static void ShowCallerForm()
+        {
+            using (CallerForm l_objForm = new CallerForm { StartPosition = FormStartPosition.Manual, Location = new Point(100, 100) })
+            {
+                l_objForm.Show();
+                Application.DoEvents();
+
+                Raise(l_objForm.Button, typeof(Control), "OnMouseEnter", EventArgs.Empty);
+                Assert.NotNull(l_objForm.Button.BackgroundImage);
+                Raise(l_objForm.Button, typeof(Control), "OnMouseLeave", EventArgs.Empty);
+                Assert.Null(l_objForm.Button.BackgroundImage);
+
+                using (Bitmap l_objCanvas = new Bitmap(50, 50))
+                using (Graphics l_objGraphics = Graphics.FromImage(l_objCanvas))
+                    Raise(l_objForm.Panel, typeof(Control), "OnPaint", new PaintEventArgs(l_objGraphics, new Rectangle(0, 0, 50, 50)));
+
+                Raise(l_objForm.TitlePanel, typeof(GalneVan.Tools.SysPanel.SysPanel), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+                Raise(l_objForm.TitlePanel, typeof(GalneVan.Tools.SysPanel.SysPanel), "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 30, 25, 0));
+                Assert.Equal(new Point(120, 115), l_objForm.Location);
+                Raise(l_objForm.TitleLabel, typeof(GalneVan.Tools.SysLabel.SysLabel), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+                Raise(l_objForm.TitleLabel, typeof(GalneVan.Tools.SysLabel.SysLabel), "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 5, 0, 0));
+                Assert.Equal(new Point(115, 105), l_objForm.Location);
+                l_objForm.Close();
+            }
+        }
+    }
+}
