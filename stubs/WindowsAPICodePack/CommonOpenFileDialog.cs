@@ -1,6 +1,5 @@
 // Stand-in for Microsoft.WindowsAPICodePack.Dialogs.CommonOpenFileDialog (Windows API Code Pack,
-// not served here): the folder picker on the WinForms FolderBrowserDialog (a file picker on the
-// OpenFileDialog when IsFolderPicker is false).
+// not served here): the folder picker (the program only sets IsFolderPicker) on WinForms' FolderBrowserDialog.
 using System.Windows.Forms;
 
 namespace Microsoft.WindowsAPICodePack.Dialogs
@@ -16,26 +15,16 @@ namespace Microsoft.WindowsAPICodePack.Dialogs
     {
         public bool IsFolderPicker { get; set; }
 
-        /// <summary>The chosen folder (or file) after ShowDialog returned Ok.</summary>
+        /// <summary>The chosen folder after ShowDialog returned Ok.</summary>
         public string FileName { get; private set; }
 
         public CommonFileDialogResult ShowDialog()
         {
-            if (IsFolderPicker)
-            {
-                using (FolderBrowserDialog dialog = new FolderBrowserDialog())
-                {
-                    if (dialog.ShowDialog() != DialogResult.OK)
-                        return CommonFileDialogResult.Cancel;
-                    FileName = dialog.SelectedPath;
-                    return CommonFileDialogResult.Ok;
-                }
-            }
-            using (OpenFileDialog dialog = new OpenFileDialog())
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
             {
                 if (dialog.ShowDialog() != DialogResult.OK)
                     return CommonFileDialogResult.Cancel;
-                FileName = dialog.FileName;
+                FileName = dialog.SelectedPath;
                 return CommonFileDialogResult.Ok;
             }
         }

@@ -100,6 +100,7 @@ namespace ImageViewerPro.Tests
         private readonly Queue<string> m_queButtons;
         private readonly string m_strLast;
         private readonly HashSet<Form> m_setBefore;
+        private readonly Dictionary<Form, int> m_dictTicks = new Dictionary<Form, int>();
 
         /// <summary>Caption and texts of each dialog answered, in order.</summary>
         public readonly List<string> Seen = new List<string>();
@@ -128,6 +129,12 @@ namespace ImageViewerPro.Tests
         {
             Form l_objDialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !m_setBefore.Contains(f));
             if (l_objDialog == null)
+                return;
+            // Mono's file dialog fills its view on another thread at first: answer once it has settled.
+            int l_iTicks;
+            m_dictTicks.TryGetValue(l_objDialog, out l_iTicks);
+            m_dictTicks[l_objDialog] = ++l_iTicks;
+            if (l_iTicks < 6)
                 return;
             m_setBefore.Add(l_objDialog);
             string l_strAnswer = m_queButtons.Count > 0 ? m_queButtons.Dequeue() : m_strLast;

@@ -160,7 +160,15 @@ namespace ImageViewerPro
             picBox.Size = new Size(73, 68);
             // Add them to the form.
             form1.Controls.Add(picBox);
-            form1.ShowDialog();
+            try
+            {
+                form1.ShowDialog();
+            }
+            finally
+            {
+                // The caller aborts this thread; Mono leaves an aborted thread's dialog open (and the window disabled).
+                form1.Close();
+            }
         }
 
         /// <summary>
