@@ -56,7 +56,7 @@ namespace ImageViewerPro
                             using (MemoryStream ms = new MemoryStream())
                             {
                                 image.Write(ms, MagickFormat.Jpg);
-                                imageGlobal = new Bitmap(ms);
+                                imageGlobal = new Bitmap(new Bitmap(ms));
                                 pctrbox.Image = imageGlobal;
                                 ms.Dispose();
                             }

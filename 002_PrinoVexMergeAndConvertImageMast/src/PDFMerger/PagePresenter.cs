@@ -90,7 +90,7 @@ namespace ImageViewerPro
 
                                     images.Write(ms, ImageMagick.MagickFormat.Jpg);
                              
-                                       bmImage = new Bitmap(ms);
+                                       bmImage = new Bitmap(new Bitmap(ms));
                                     Preview_picture.Image = bmImage;
                                         ms.Dispose();
                                     }

@@ -306,7 +306,7 @@ namespace ImageViewerPro
                             using (MemoryStream ms = new MemoryStream())
                             {
                                 image.Write(ms, MagickFormat.Jpeg);
-                                img = new Bitmap(ms);
+                                img = new Bitmap(new Bitmap(ms));
                                 pb.Image = img;
                                 ms.Dispose();
                             }
@@ -432,7 +432,7 @@ namespace ImageViewerPro
                             using (MemoryStream ms = new MemoryStream())
                             {
                                 image.Write(ms, MagickFormat.Jpeg);
-                                img = new Bitmap(ms);
+                                img = new Bitmap(new Bitmap(ms));
                                 pb.Image = img;
                                 ms.Dispose();
                             }
@@ -558,7 +558,7 @@ namespace ImageViewerPro
                             using (MemoryStream ms = new MemoryStream())
                             {
                                 image.Write(ms, MagickFormat.Jpeg);
-                                img = new Bitmap(ms);
+                                img = new Bitmap(new Bitmap(ms));
                                 pb.Image = img;
                                 ms.Dispose();
                             }
