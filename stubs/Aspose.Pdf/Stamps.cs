@@ -98,17 +98,18 @@ namespace Aspose.Pdf
         private double m_Width;
         private double m_Height;
 
+        /// <summary>A file whose content names no format (TGA, ICO) is read by its extension.</summary>
         public ImageStamp(string file)
-            : this(File.ReadAllBytes(file))
+            : this(File.ReadAllBytes(file), Path.GetExtension(file).TrimStart('.'))
         {
         }
 
         public ImageStamp(Stream stream)
-            : this(ReadAll(stream))
+            : this(ReadAll(stream), null)
         {
         }
 
-        private ImageStamp(byte[] data)
+        private ImageStamp(byte[] data, string extension)
         {
             iTextSharp.text.Image image;
             try
@@ -119,7 +120,11 @@ namespace Aspose.Pdf
             catch (Exception)
             {
                 // formats iTextSharp cannot read (WEBP, TGA, PCX, ICO, ...) go through Magick.NET as PNG
-                using (MagickImage magick = new MagickImage(data))
+                MagickFormat format;
+                MagickReadSettings settings = new MagickReadSettings();
+                if (extension != null && Enum.TryParse(extension, true, out format) && format != MagickFormat.Unknown)
+                    settings.Format = format;
+                using (MagickImage magick = new MagickImage(data, settings))
                     m_Image = magick.ToByteArray(MagickFormat.Png);
                 image = iTextSharp.text.Image.GetInstance(m_Image);
             }

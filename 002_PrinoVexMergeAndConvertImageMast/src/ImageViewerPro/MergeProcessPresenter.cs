@@ -45,6 +45,7 @@ namespace ImageViewerPro
                 BeginInvoke(new MethodInvoker(delegate
                 {
                     m_objMergeProcess.ConvertImages(p_destinationPath, p_sourcePath);
+                    Common.ConvertCall = false;
                     btn_stop.Enabled = false;
                     btn_back.Enabled = true;
                 }));
