@@ -21,11 +21,6 @@ namespace ImageViewerPro.Tests
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
-        private static T Field<T>(object p_objOwner, string p_strName)
-        {
-            return (T)p_objOwner.GetType().GetField(p_strName, Any).GetValue(p_objOwner);
-        }
-
         /// <summary>Calls a control's own (non-public) member, as the window system would on an event.</summary>
         private static void Raise(object p_objTarget, Type p_objType, string p_strMethod, params object[] p_arrArgs)
         {
@@ -80,9 +75,9 @@ namespace ImageViewerPro.Tests
             Requisite l_objRequisite = new Requisite { AdobeReader = true, FrameWork35 = true };
             using (Prerequesite l_objForm = new Prerequesite(l_objRequisite))
             {
-                ImageList l_objImages = Field<ImageList>(l_objForm, "imageList");
-                DataGridView l_objGrid = Field<DataGridView>(l_objForm, "PrerequisteDataGridView");
-                Label l_lblDetails = Field<Label>(l_objForm, "ActionLabel");
+                ImageList l_objImages = ProgramUi.Field<ImageList>(l_objForm, "imageList");
+                DataGridView l_objGrid = ProgramUi.Field<DataGridView>(l_objForm, "PrerequisteDataGridView");
+                Label l_lblDetails = ProgramUi.Field<Label>(l_objForm, "ActionLabel");
                 string l_strFirstDetails = null, l_strClickedDetails = null;
                 ShowAndCheck(l_objForm, () =>
                 {
@@ -95,7 +90,7 @@ namespace ImageViewerPro.Tests
                     l_strFirstDetails = l_lblDetails.Text;
                     Raise(l_objForm, typeof(Prerequesite), "PrerequisteDataGridView_CellClick", l_objGrid, new DataGridViewCellEventArgs(0, 1));
                     l_strClickedDetails = l_lblDetails.Text;
-                    Field<Button>(l_objForm, "sysButton_Ok").PerformClick();
+                    ProgramUi.Field<Button>(l_objForm, "sysButton_Ok").PerformClick();
                 });
 
                 Assert.Equal("Adobe Reader is not installed on the machine.", l_strFirstDetails);
@@ -122,7 +117,7 @@ namespace ImageViewerPro.Tests
                     Raise(l_objBrowse, typeof(SysBatchBrowse), "DataGridViewFiles_DragDrop", l_objBrowse, new DragEventArgs(l_objData, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
 
                     Assert.Empty(l_objBrowse.m_arlPathLists);
-                    Assert.Equal(0, Field<DataGridView>(l_objBrowse, "dataGridViewFiles").Rows.Count);
+                    Assert.Equal(0, ProgramUi.Field<DataGridView>(l_objBrowse, "dataGridViewFiles").Rows.Count);
                 }
             }
             finally
