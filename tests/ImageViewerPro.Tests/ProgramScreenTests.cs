@@ -32,7 +32,7 @@ namespace ImageViewerPro.Tests
             Directory.Delete(m_strDir, true);
         }
 
-        /// <summary>A noisy image (over 1 KB, so that the preview shows it).</summary>
+        /// <summary>A noisy image (over 1 KB, so that the preview shows it), PNG, JPEG or BMP by its extension.</summary>
         private string Image(string p_strName)
         {
             string l_strPath = Path.Combine(m_strDir, p_strName);
@@ -43,7 +43,7 @@ namespace ImageViewerPro.Tests
                 for (int x = 0; x < 120; x++)
                     for (int y = 0; y < 90; y++)
                         l_objBitmap.SetPixel(x, y, Color.FromArgb(l_objRandom.Next(256), l_objRandom.Next(256), l_objRandom.Next(256)));
-                l_objBitmap.Save(l_strPath, p_strName.EndsWith(".png") ? ImageFormat.Png : ImageFormat.Bmp);
+                l_objBitmap.Save(l_strPath, p_strName.EndsWith(".png") ? ImageFormat.Png : p_strName.EndsWith(".jpg") ? ImageFormat.Jpeg : ImageFormat.Bmp);
             }
             return l_strPath;
         }
@@ -188,28 +188,45 @@ namespace ImageViewerPro.Tests
         public void Next_ShowsThePreviewAndItsButtonsMoveThroughTheImages()
         {
             m_objForm = ProgramUi.Open("FULL");
-            string l_strPng = Image("first.png");
+            string l_strJpeg = Image("first.jpg"), l_strLast = Image("last.jpg");
             string l_strBase64 = Path.Combine(m_strDir, "second.txt");
-            File.WriteAllText(l_strBase64, Convert.ToBase64String(File.ReadAllBytes(Image("second-source.png"))));
+            File.WriteAllText(l_strBase64, Convert.ToBase64String(File.ReadAllBytes(Image("second-source.jpg"))));
             string l_strHeic = Path.Combine(m_strDir, "third.heic");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "sample.heic"), l_strHeic);
             Run("btn_changepath_Click", m_strDir);
-            Run("btn_addFiles_Click", l_strPng + "|" + l_strBase64 + "|" + l_strHeic);
+            Run("btn_addFiles_Click", string.Join("|", l_strJpeg, l_strBase64, l_strHeic, l_strLast));
             Label l_lblCount = Control<Label>("lblimagecount");
             TableLayoutPanel l_objPicture = Control<TableLayoutPanel>("tableLayoutPanel1");
-            Func<Size> l_objShown = () => ((Panel)l_objPicture.GetControlFromPosition(0, 0)).Controls.OfType<PictureBox>().Single().Image.Size;
             List<string> l_lstSeen = new List<string>();
-            Action<string> l_objPress = p_strHandler => { Run(p_strHandler); l_lstSeen.Add(l_lblCount.Text + " " + l_objShown().Width); };
+            Action l_objLook = () =>
+            {
+                PictureBox l_objBox = ((Panel)l_objPicture.GetControlFromPosition(0, 0)).Controls.OfType<PictureBox>().Single();
+                ProgramUi.Pump(100);
+                // what the screen shows over the picture box: the noisy picture has many colours, an empty box one
+                HashSet<int> l_setColours = new HashSet<int>();
+                using (Bitmap l_objScreen = new Bitmap(100, 80))
+                {
+                    using (Graphics l_objGraphics = Graphics.FromImage(l_objScreen))
+                        l_objGraphics.CopyFromScreen(l_objBox.PointToScreen(Point.Empty), Point.Empty, l_objScreen.Size);
+                    for (int x = 0; x < 100; x += 4)
+                        for (int y = 0; y < 80; y += 4)
+                            l_setColours.Add(l_objScreen.GetPixel(x, y).ToArgb());
+                }
+                l_lstSeen.Add(l_lblCount.Text + " " + l_objBox.Image.Width + (l_setColours.Count > 50 ? " drawn" : " blank"));
+            };
+            Action<string> l_objPress = p_strHandler => { Run(p_strHandler); l_objLook(); };
 
             Run("btn_merge_Click");
-            l_lstSeen.Add(l_lblCount.Text + " " + l_objShown().Width);
+            l_objLook();
+            l_objPress("sysnext_Click");
             l_objPress("sysnext_Click");
             l_objPress("syslastimage_Click");
+            l_objPress("sysprevious_Click");
             l_objPress("sysprevious_Click");
             l_objPress("sysfirstimage_Click");
 
             Assert.Same(Control<TabPage>("tabimagepreview"), Control<TabControl>("tabControl_split_merge").SelectedTab);
-            Assert.Equal(new[] { "1/3 120", "2/3 120", "3/3 160", "2/3 120", "1/3 120" }, l_lstSeen);
+            Assert.Equal(new[] { "1/4 120 drawn", "2/4 120 drawn", "3/4 160 drawn", "4/4 120 drawn", "3/4 160 drawn", "2/4 120 drawn", "1/4 120 drawn" }, l_lstSeen);
         }
 
         [Fact]

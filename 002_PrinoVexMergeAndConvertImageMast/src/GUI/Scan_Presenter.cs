@@ -67,7 +67,7 @@ namespace ImageViewerPro
                     else
                     {
                         stream = new FileStream(gv_Files.Rows[Common.PreNext].Cells[0].Value.ToString(), FileMode.Open, FileAccess.Read);
-                        pctrbox.Image = System.Drawing.Image.FromStream(stream);
+                        pctrbox.Image = gv_Files.Rows[Common.PreNext].Cells[0].Value.ToString().EndsWith(".gif") ? System.Drawing.Image.FromStream(stream) : new Bitmap(System.Drawing.Image.FromStream(stream));
 
                         if (!gv_Files.Rows[Common.PreNext].Cells[0].Value.ToString().EndsWith(".gif"))
                             stream.Close();
@@ -104,7 +104,7 @@ namespace ImageViewerPro
                             if (isVal)
                             {
                                 stream = new FileStream(convertedOutpath, FileMode.Open, FileAccess.Read);
-                                pctrbox.Image = System.Drawing.Image.FromStream(stream);
+                                pctrbox.Image = new Bitmap(System.Drawing.Image.FromStream(stream));
 
                                 if (!convertedOutpath.ToString().EndsWith(".gif"))
                                     stream.Close();
@@ -119,7 +119,7 @@ namespace ImageViewerPro
                     Byte[] b = Convert.FromBase64String(myData);
                     using (var ms1 = new MemoryStream(b))
                     {
-                        pctrbox.Image = System.Drawing.Image.FromStream(ms1);
+                        pctrbox.Image = new Bitmap(System.Drawing.Image.FromStream(ms1));
                     }
                 }
                 catch (Exception ex1)

@@ -102,7 +102,7 @@ namespace ImageViewerPro
                             else
                             {
                                 stream = new FileStream(gv_Files.Rows[0].Cells[0].Value.ToString(), FileMode.Open, FileAccess.Read);
-                                Preview_picture.Image = System.Drawing.Image.FromStream(stream);
+                                Preview_picture.Image = new Bitmap(System.Drawing.Image.FromStream(stream));
                                 IsBase64File = false;
                                 stream.Close();
                             }
@@ -138,7 +138,7 @@ namespace ImageViewerPro
                                         bool b = ConvertdFiles.TryGetValue(gv_Files.Rows[0].Cells[0].Value.ToString(), out v_PDFFile);
                                     }
                                     stream = new FileStream(v_PDFFile, FileMode.Open, FileAccess.Read);
-                                    Preview_picture.Image = System.Drawing.Image.FromStream(stream);
+                                    Preview_picture.Image = new Bitmap(System.Drawing.Image.FromStream(stream));
                                     stream.Close();
                                 }
                             }

@@ -527,7 +527,7 @@ namespace ImageViewerPro
 
 			using (var msPdfDocStream = new System.IO.MemoryStream(imageBytes, 0, imageBytes.Length))
 			{
-				System.Drawing.Image setImage = System.Drawing.Image.FromStream(msPdfDocStream, true);
+				System.Drawing.Image setImage = new System.Drawing.Bitmap(System.Drawing.Image.FromStream(msPdfDocStream, true));
 				return setImage;
 			}
 		}

@@ -317,7 +317,7 @@ namespace ImageViewerPro
                     else
                     {
                         stream = new FileStream(gv_Files.Rows[0].Cells[0].Value.ToString(), FileMode.Open, FileAccess.Read);
-                        pb.Image = Image.FromStream(stream);
+                        pb.Image = gv_Files.Rows[0].Cells[0].Value.ToString().EndsWith(".gif") ? Image.FromStream(stream) : new Bitmap(Image.FromStream(stream));
                         if (!gv_Files.Rows[0].Cells[0].Value.ToString().EndsWith(".gif"))
                             stream.Close();
                     }
@@ -335,7 +335,7 @@ namespace ImageViewerPro
                             if (result)
                             {
                                 stream = new FileStream(convertedfiless, FileMode.Open, FileAccess.Read);
-                                pb.Image = Image.FromStream(stream);
+                                pb.Image = new Bitmap(Image.FromStream(stream));
                                 if (!gv_Files.Rows[0].Cells[0].Value.ToString().EndsWith(".gif"))
                                     stream.Close();
                             }
@@ -368,7 +368,7 @@ namespace ImageViewerPro
                             if (result)
                             {
                                 stream = new FileStream(convertedfilest, FileMode.Open, FileAccess.Read);
-                                pb.Image = Image.FromStream(stream);
+                                pb.Image = new Bitmap(Image.FromStream(stream));
                                 if (!gv_Files.Rows[0].Cells[0].Value.ToString().EndsWith(".gif"))
                                     stream.Close();
                             }
@@ -383,7 +383,7 @@ namespace ImageViewerPro
                     Byte[] arrBase64 = Convert.FromBase64String(strBase64);
                     using (MemoryStream ms = new MemoryStream(arrBase64))
                     {
-                        pb.Image = Image.FromStream(ms);
+                        pb.Image = new Bitmap(Image.FromStream(ms));
                     }
                 }
                 catch (Exception ex)
@@ -443,7 +443,7 @@ namespace ImageViewerPro
                     else
                     {
                         stream = new FileStream(gv_Files.Rows[gv_Files.Rows.Count - 1].Cells[0].Value.ToString(), FileMode.Open, FileAccess.Read);
-                        pb.Image = Image.FromStream(stream);
+                        pb.Image = gv_Files.Rows[gv_Files.Rows.Count - 1].Cells[0].Value.ToString().EndsWith(".gif") ? Image.FromStream(stream) : new Bitmap(Image.FromStream(stream));
                         if (!gv_Files.Rows[gv_Files.Rows.Count - 1].Cells[0].Value.ToString().EndsWith(".gif"))
                             stream.Close();
                     }
@@ -479,7 +479,7 @@ namespace ImageViewerPro
                             if (result)
                             {
                                 stream = new FileStream(convertedfileslasts, FileMode.Open, FileAccess.Read);
-                                pb.Image = Image.FromStream(stream);
+                                pb.Image = new Bitmap(Image.FromStream(stream));
                                 if (!gv_Files.Rows[gv_Files.Rows.Count - 1].Cells[0].Value.ToString().EndsWith(".gif"))
                                     stream.Close();
                             }
@@ -494,7 +494,7 @@ namespace ImageViewerPro
                     Byte[] arrBase64 = Convert.FromBase64String(strBase64);
                     using (MemoryStream ms = new MemoryStream(arrBase64))
                     {
-                        pb.Image = Image.FromStream(ms);
+                        pb.Image = new Bitmap(Image.FromStream(ms));
                     }
                 }
                 catch (Exception ex)
@@ -569,7 +569,7 @@ namespace ImageViewerPro
                     else
                     {
                         stream = new FileStream(gv_Files.Rows[Common.PreNext].Cells[0].Value.ToString(), FileMode.Open, FileAccess.Read);
-                        pb.Image = Image.FromStream(stream);
+                        pb.Image = gv_Files.Rows[Common.PreNext].Cells[0].Value.ToString().EndsWith(".gif") ? Image.FromStream(stream) : new Bitmap(Image.FromStream(stream));
                         if (!gv_Files.Rows[Common.PreNext].Cells[0].Value.ToString().EndsWith(".gif"))
                             stream.Close();
                     }
@@ -587,7 +587,7 @@ namespace ImageViewerPro
                             if (result)
                             {
                                 stream = new FileStream(convertedfileslast, FileMode.Open, FileAccess.Read);
-                                pb.Image = Image.FromStream(stream);
+                                pb.Image = new Bitmap(Image.FromStream(stream));
                                 if (!gv_Files.Rows[Common.PreNext].Cells[0].Value.ToString().EndsWith(".gif"))
                                     stream.Close();
                             }
@@ -620,7 +620,7 @@ namespace ImageViewerPro
                             if (result)
                             {
                                 stream = new FileStream(convertedfileslasts, FileMode.Open, FileAccess.Read);
-                                pb.Image = Image.FromStream(stream);
+                                pb.Image = new Bitmap(Image.FromStream(stream));
                                 if (!gv_Files.Rows[Common.PreNext].Cells[0].Value.ToString().EndsWith(".gif"))
                                     stream.Close();
                             }
@@ -635,7 +635,7 @@ namespace ImageViewerPro
                     Byte[] arrBase64 = Convert.FromBase64String(strBase64);
                     using (MemoryStream ms = new MemoryStream(arrBase64))
                     {
-                        pb.Image = Image.FromStream(ms);
+                        pb.Image = new Bitmap(Image.FromStream(ms));
                     }
                 }
                 catch (Exception ex)
