@@ -102,7 +102,7 @@ namespace Aspose.Imaging
             {
                 magick.Write(ms, format);
                 if (ms.Length == 0)
-                    throw new InvalidOperationException("ImageMagick wrote no data for format " + format + " (its APNG encoder needs ffmpeg)");
+                    throw new InvalidOperationException("ImageMagick wrote no data for format " + format + " (APNG is written through the ffmpeg program: is it installed?)");
                 File.WriteAllBytes(filePath, ms.ToArray());
             }
         }

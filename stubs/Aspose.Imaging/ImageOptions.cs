@@ -52,7 +52,7 @@ namespace Aspose.Imaging.ImageOptions
         }
     }
 
-    /// <summary>Animated PNG: ImageMagick writes it only through ffmpeg; without it saving fails the way Magick fails.</summary>
+    /// <summary>Animated PNG: ImageMagick writes it through the ffmpeg program (Debian's ffmpeg package).</summary>
     public class ApngOptions : ImageOptionsBase
     {
         internal override MagickFormat Apply(MagickImage image) { return MagickFormat.APng; }

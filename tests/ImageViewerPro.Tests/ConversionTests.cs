@@ -234,15 +234,20 @@ namespace ImageViewerPro.Tests
         }
 
         [Fact]
-        public void Apng_WithoutFfmpeg_WritesNothingAndTheRunStillEnds()
+        public void Apng_OneFilePerImage_OfThatImagesSize()
         {
             Open("FULL", "a.jpg", "b.png");
             Choose("APNG");
 
             Assert.Contains(Convert(), s => s.Contains(Done));
 
-            Assert.Empty(Outputs());
-            Assert.True(Directory.Exists(OutFolder()));
+            // Magick.NET writes APNG through the ffmpeg program
+            Assert.Equal(new[] { "a.apng", "b.apng" }, Outputs());
+            foreach (string l_strName in Outputs())
+            {
+                MagickImageInfo l_objInfo = new MagickImageInfo(File.ReadAllBytes(OutPath(l_strName)));
+                Assert.Equal(new uint[] { 40, 30 }, new[] { l_objInfo.Width, l_objInfo.Height });
+            }
         }
 
         [Fact]
