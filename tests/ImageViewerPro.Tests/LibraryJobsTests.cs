@@ -101,28 +101,61 @@ namespace ImageViewerPro.Tests
         }
 
         /// <summary>
-        /// L5 (rule): a dropped file whose icon cannot be had (SysIconExtractor needs Windows shell32) is not added,
-        /// and the drop handler's own catch keeps the error from reaching the caller.
+        /// L5 and L9: files added with Add File and a dropped folder are listed with their icon (SysIconExtractor through
+        /// the shell32 stand-in), name, size and path, and kept in m_arlPathLists; a file dropped again adds nothing;
+        /// Remove takes the selected row out of both, Remove All empties both.
         /// </summary>
         [Fact]
-        public void SysBatchBrowse_DropFileWithoutIcon_IsNotAddedAndDoesNotThrow()
+        public void SysBatchBrowse_AddDropRemoveAndRemoveAll_KeepTheRowsAndThePaths()
         {
-            string l_strFile = Path.Combine(Path.GetTempPath(), "gvdrop" + Guid.NewGuid().ToString("N") + ".txt");
-            File.WriteAllText(l_strFile, "x");
+            string l_strDir = Path.Combine(Path.GetTempPath(), "gvdrop" + Guid.NewGuid().ToString("N"));
+            string l_strFolder = Path.Combine(l_strDir, "album"), l_strBig = Path.Combine(l_strDir, "big.png"), l_strSmall = Path.Combine(l_strDir, "small.txt");
+            Directory.CreateDirectory(l_strFolder);
+            File.WriteAllBytes(l_strBig, new byte[3 * 1024 + 10]);
+            File.WriteAllText(l_strSmall, "x");
+            File.WriteAllText(Path.Combine(l_strFolder, "inside.txt"), "x");
             try
             {
-                using (SysBatchBrowse l_objBrowse = new SysBatchBrowse())
+                using (Form l_objHost = new Form { Size = new Size(800, 400) })
+                using (SysBatchBrowse l_objBrowse = new SysBatchBrowse { Dock = DockStyle.Fill })
                 {
-                    DataObject l_objData = new DataObject(DataFormats.FileDrop, new[] { l_strFile });
-                    Raise(l_objBrowse, typeof(SysBatchBrowse), "DataGridViewFiles_DragDrop", l_objBrowse, new DragEventArgs(l_objData, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                    l_objHost.Controls.Add(l_objBrowse);
+                    l_objHost.Show();
+                    DataGridView l_objGrid = ProgramUi.Field<DataGridView>(l_objBrowse, "dataGridViewFiles");
+                    Func<string[]> l_objRows = () => l_objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + " " + r.Cells[2].Value + " " + r.Cells[3].Value).ToArray();
+                    using (new DialogAnswerer(l_strBig + "|" + l_strSmall))
+                        Raise(l_objBrowse, typeof(SysBatchBrowse), "SysButtonAddFile_Click", null, EventArgs.Empty);
+                    Raise(l_objBrowse, typeof(SysBatchBrowse), "DataGridViewFiles_DragDrop", l_objBrowse,
+                        new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { l_strFolder, l_strSmall }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
 
+                    Assert.Equal(new[] { "big.png 3 KB " + l_strBig, "small.txt 0 KB " + l_strSmall, "album  " + l_strFolder }, l_objRows());
+                    Assert.Equal(new[] { l_strBig, l_strSmall, l_strFolder }, l_objBrowse.m_arlPathLists.Cast<string>());
+                    // the grid draws each row's icon: the stand-in's plain page, white inside a grey border
+                    Rectangle l_rctIcon = l_objGrid.GetCellDisplayRectangle(0, 0, false);
+                    using (Bitmap l_objDrawn = new Bitmap(l_objGrid.Width, l_objGrid.Height))
+                    {
+                        l_objGrid.DrawToBitmap(l_objDrawn, new Rectangle(Point.Empty, l_objGrid.Size));
+                        int l_iGrey = 0;
+                        for (int x = l_rctIcon.Left; x < l_rctIcon.Right; x++)
+                            for (int y = l_rctIcon.Top; y < l_rctIcon.Bottom; y++)
+                                l_iGrey += l_objDrawn.GetPixel(x, y).ToArgb() == Color.Gray.ToArgb() ? 1 : 0;
+                        Assert.Equal(4 * 16 - 4, l_iGrey);
+                    }
+
+                    l_objGrid.ClearSelection();
+                    l_objGrid.Rows[1].Selected = true;
+                    Raise(l_objBrowse, typeof(SysBatchBrowse), "SysButtonRemove_Click", null, EventArgs.Empty);
+                    Assert.Equal(new[] { "big.png 3 KB " + l_strBig, "album  " + l_strFolder }, l_objRows());
+                    Assert.Equal(new[] { l_strBig, l_strFolder }, l_objBrowse.m_arlPathLists.Cast<string>());
+
+                    Raise(l_objBrowse, typeof(SysBatchBrowse), "SysButtonRemoveAll_Click", null, EventArgs.Empty);
+                    Assert.Empty(l_objRows());
                     Assert.Empty(l_objBrowse.m_arlPathLists);
-                    Assert.Equal(0, ProgramUi.Field<DataGridView>(l_objBrowse, "dataGridViewFiles").Rows.Count);
                 }
             }
             finally
             {
-                File.Delete(l_strFile);
+                Directory.Delete(l_strDir, true);
             }
         }
 

@@ -102,7 +102,7 @@ namespace GalneVan.Widgets.SysBatchBrowse
             strFileName = System.IO.Path.GetFileName(p_strFullPath);
             iSize = GetFileSize(p_strFullPath);
             if (iSize != -1) strSize = iSize.ToString()+" KB";
-            dataGridViewFiles.Rows.Add(new object[] { sicoIcon, strFileName, strSize, p_strFullPath});
+            dataGridViewFiles.Rows.Add(new object[] { sicoIcon.ToBitmap(), strFileName, strSize, p_strFullPath});
             m_arlPathLists.Add(p_strFullPath);
         }
 
