@@ -1,9 +1,10 @@
 /*
  * Stand-in for the Windows shell's SHGetFileInfo (shell32.dll), which GalneVan's SysIconExtractor calls
- * for a file's icon. These machines have no Windows shell: every file gets the same plain icon (a white
+ * for a file's icon, and for user32's DestroyIcon, with which it then releases that icon. These machines have no Windows shell: every file gets the same plain icon (a white
  * page with a grey border), 16x16 with the small-icon flag, 32x32 otherwise. Under Mono, Icon.FromHandle
  * takes the handle as a libgdiplus bitmap, so the icon is made as one. Built by GalneVan.csproj on Linux;
- * Mono sends GalneVan's shell32.dll calls here through the dllmap in GalneVan.dll.config.
+ * Mono sends GalneVan's shell32.dll calls and its user32.dll DestroyIcon call here through the dllmap in
+ * GalneVan.dll.config.
  */
 #include <stdint.h>
 
@@ -22,6 +23,7 @@ typedef struct
 
 extern int GdipCreateBitmapFromScan0(int width, int height, int stride, int format, unsigned char *scan0, void **bitmap);
 extern int GdipBitmapSetPixel(void *bitmap, int x, int y, uint32_t argb);
+extern int GdipDisposeImage(void *image);
 
 void *SHGetFileInfo(const char *path, uint32_t attributes, FileIconInfo *info, uint32_t size, uint32_t flags)
 {
@@ -34,4 +36,9 @@ void *SHGetFileInfo(const char *path, uint32_t attributes, FileIconInfo *info, u
             GdipBitmapSetPixel(bitmap, x, y, (x == 0 || y == 0 || x == side - 1 || y == side - 1) ? 0xFF808080 : 0xFFFFFFFF);
     info->Handle = bitmap;
     return (void *)1;
+}
+
+int DestroyIcon(void *icon)
+{
+    return GdipDisposeImage(icon) == 0;
 }

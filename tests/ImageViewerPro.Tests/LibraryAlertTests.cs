@@ -160,8 +160,8 @@ namespace ImageViewerPro.Tests
         /// </summary>
         [Theory]
         [InlineData(BRAND_NAME.PRINOVEX, Choice.YES_NO, "No", DialogResult.No, "No,Yes")]
-        [InlineData(BRAND_NAME.SYNOMEX, Choice.StatusOK, "Yes", DialogResult.Yes, "No,Yes")]
-        [InlineData(BRAND_NAME.SYNOMEX, Choice.OK, "OK", DialogResult.OK, "OK")]
+        [InlineData(BRAND_NAME.SYNOMEX, Choice.YES_NO, "Yes", DialogResult.Yes, "No,Yes")]
+        [InlineData(BRAND_NAME.SYNOMEX, Choice.StatusOK, "OK", DialogResult.OK, "OK")]
         public void SysMessageAlertShowDialog_Brand_ReturnsTheClickedButton(BRAND_NAME p_enmBrand, Choice p_enmChoice, string p_strClick, DialogResult p_enmExpected, string p_strButtons)
         {
             Seen l_objSeen;

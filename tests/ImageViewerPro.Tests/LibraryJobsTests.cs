@@ -161,7 +161,8 @@ namespace ImageViewerPro.Tests
 
         /// <summary>
         /// L6: Add puts the file on top of the recent-files menu (its click gives the path) and into Sys.rf;
-        /// the next run's Init builds the menu from Sys.rf and then removes the file.
+        /// the next run's Init builds the menu from Sys.rf and keeps the file for the run after it. A long path in
+        /// a drive's root is shortened to "C:\...\name".
         /// </summary>
         [Fact]
         public void RecentFiles_AddThenNextRunInit_MenuComesBackFromSysRf()
@@ -188,7 +189,11 @@ namespace ImageViewerPro.Tests
                 ToolStripMenuItem l_mnuNextRun = new ToolStripMenuItem("Recent Files");
                 RecentFiles.Init(l_mnuNextRun, l_objOnClick);
                 Assert.Equal(l_strFile, (string)l_mnuNextRun.DropDownItems.Cast<ToolStripItem>().Single().Tag);
-                Assert.False(File.Exists(Path.Combine(l_strDir, "Sys.rf")));
+                Assert.Equal(new[] { l_strFile }, File.ReadAllLines(Path.Combine(l_strDir, "Sys.rf")));
+
+                string l_strRootFile = @"C:\" + new string('p', 50) + ".png";
+                RecentFiles.Add(ref l_mnuNextRun, l_strRootFile, l_objOnClick);
+                Assert.Equal(@"C:\...\" + new string('p', 50) + ".png", l_mnuNextRun.DropDownItems[0].Text);
             }
             finally
             {
@@ -274,21 +279,113 @@ namespace ImageViewerPro.Tests
                 Application.DoEvents();
 
                 Raise(l_objForm.Button, typeof(Control), "OnMouseEnter", EventArgs.Empty);
-                Assert.NotNull(l_objForm.Button.BackgroundImage);
+                Image l_objHighlight = l_objForm.Button.BackgroundImage;
+                Assert.NotNull(l_objHighlight);
                 Raise(l_objForm.Button, typeof(Control), "OnMouseLeave", EventArgs.Empty);
                 Assert.Null(l_objForm.Button.BackgroundImage);
+                // the highlight is loaded once, not as a new bitmap on every hover
+                Raise(l_objForm.Button, typeof(Control), "OnMouseEnter", EventArgs.Empty);
+                Assert.Same(l_objHighlight, l_objForm.Button.BackgroundImage);
 
                 using (Bitmap l_objCanvas = new Bitmap(50, 50))
                 using (Graphics l_objGraphics = Graphics.FromImage(l_objCanvas))
                     Raise(l_objForm.Panel, typeof(Control), "OnPaint", new PaintEventArgs(l_objGraphics, new Rectangle(0, 0, 50, 50)));
 
+                int l_iMoves = 0;
+                l_objForm.TitlePanel.MouseMove += (sender, e) => l_iMoves++;
+                l_objForm.TitleLabel.MouseMove += (sender, e) => l_iMoves++;
                 Raise(l_objForm.TitlePanel, typeof(GalneVan.Tools.SysPanel.SysPanel), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
                 Raise(l_objForm.TitlePanel, typeof(GalneVan.Tools.SysPanel.SysPanel), "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 30, 25, 0));
                 Assert.Equal(new Point(120, 115), l_objForm.Location);
                 Raise(l_objForm.TitleLabel, typeof(GalneVan.Tools.SysLabel.SysLabel), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
                 Raise(l_objForm.TitleLabel, typeof(GalneVan.Tools.SysLabel.SysLabel), "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 5, 0, 0));
                 Assert.Equal(new Point(115, 105), l_objForm.Location);
+                Assert.Equal(2, l_iMoves);
                 l_objForm.Close();
+            }
+        }
+
+        private static Bitmap Painted(Control p_objControl)
+        {
+            Bitmap l_objCanvas = new Bitmap(p_objControl.Width, p_objControl.Height);
+            using (Graphics l_objGraphics = Graphics.FromImage(l_objCanvas))
+            {
+                l_objGraphics.Clear(Color.White);
+                Raise(p_objControl, p_objControl.GetType(), "OnPaint", new PaintEventArgs(l_objGraphics, new Rectangle(Point.Empty, p_objControl.Size)));
+            }
+            return l_objCanvas;
+        }
+
+        private static int[] Columns(Bitmap p_objCanvas, int p_iRow, Color p_objColour)
+        {
+            return Enumerable.Range(0, p_objCanvas.Width).Where(x => p_objCanvas.GetPixel(x, p_iRow).ToArgb() == p_objColour.ToArgb()).ToArray();
+        }
+
+        /// <summary>The dashed panels draw in the colour and length set on them.</summary>
+        [Fact]
+        public void DashedPanels_DrawInTheirOwnColourAndLength()
+        {
+            using (DashedBorderWidgets.DashedBorderPanel l_objBorder = new DashedBorderWidgets.DashedBorderPanel { Size = new Size(60, 20) })
+            using (DashedLineWidgets.DashedTopLinePanel l_objFirst = new DashedLineWidgets.DashedTopLinePanel { Size = new Size(60, 20) })
+            {
+                l_objBorder.SetBorderColor(Color.Red);
+                Assert.NotEmpty(Columns(Painted(l_objBorder), 1, Color.Red));
+
+                l_objFirst.LineColor = Color.Blue;
+                l_objFirst.LineLength = 20;
+                int[] l_arrBlue = Columns(Painted(l_objFirst), 0, Color.Blue);
+                Assert.NotEmpty(l_arrBlue);
+                Assert.True(l_arrBlue.Max() <= 20);
+            }
+        }
+
+        /// <summary>The collapsible panel gives back its header text, and collapses with an animation step of 1.</summary>
+        [Fact]
+        public void CollapsiblePanel_HeaderText_CollapsesWithAnOddStep()
+        {
+            using (Form l_objForm = new Form())
+            using (Collapsible.CollapsiblePanel l_objPanel = new Collapsible.CollapsiblePanel())
+            {
+                l_objForm.Controls.Add(l_objPanel);
+                l_objForm.Show();
+                Application.DoEvents();
+                l_objPanel.SetHeaderText("Details");
+                Assert.Equal("Details", l_objPanel.GetHeaderText());
+
+                l_objPanel.SetAnimationStep(1);
+                bool l_bStuck = false;
+                // a collapse that makes no progress is let go with the default step, so that the test ends
+                System.Windows.Forms.Timer l_objTimer = new System.Windows.Forms.Timer { Interval = 5000 };
+                l_objTimer.Tick += (sender, e) => { l_objTimer.Stop(); l_bStuck = true; l_objPanel.SetAnimationStep(2); };
+                l_objTimer.Start();
+                Raise(l_objPanel, typeof(Collapsible.CollapsiblePanel), "ToggleIcon_Click", l_objPanel, EventArgs.Empty);
+                l_objTimer.Dispose();
+
+                Assert.False(l_bStuck);
+                Assert.Equal(28, l_objPanel.Height);
+            }
+        }
+
+        /// <summary>A value with a comma, a quote or a line break is written as one quoted CSV field.</summary>
+        [Fact]
+        public void CsvWriter_QuotesValuesWithCommasQuotesAndLineBreaks()
+        {
+            DataTable l_tblRows = new DataTable();
+            l_tblRows.Columns.Add("Name");
+            l_tblRows.Columns.Add("Note");
+            l_tblRows.Rows.Add("a, b", "say \"hi\"");
+            l_tblRows.Rows.Add("plain", "two\nlines");
+            string l_strPath = Path.Combine(Path.GetTempPath(), "gvcsv" + Guid.NewGuid().ToString("N") + ".csv");
+            try
+            {
+                new CsvExport.CsvWriter().WriteCsv(l_tblRows, l_strPath, false);
+                string l_strNewLine = Environment.NewLine;
+                Assert.Equal("Name,Note" + l_strNewLine + "\"a, b\",\"say \"\"hi\"\"\"" + l_strNewLine + "plain,\"two\nlines\"" + l_strNewLine,
+                    File.ReadAllText(l_strPath));
+            }
+            finally
+            {
+                File.Delete(l_strPath);
             }
         }
     }

@@ -282,6 +282,7 @@ namespace AlertMessageDialogs
 				 // For standard non help mode - open pictuire with form added with link label
                  LinkImage img = new LinkImage(); 
                  img.ShowDialog();
+                 img.Dispose();
 
              }
 		

@@ -18,7 +18,7 @@ namespace Collapsible
 
         public string GetHeaderText()
         {
-            return this.headerButton.Text.Trim();
+            return this.HeaderLabel.Text.Trim();
         }
 
         public void SetHeaderText(string e)
@@ -244,7 +244,7 @@ namespace Collapsible
 
         private void CollapsiblePanel_Resize(object sender, EventArgs e)
         {
-            if (base.Height % 2 != 0)
+            if (base.Height % 2 != 0 && this.animationStep % 2 == 0)
             {
                 base.Height++;
             }

@@ -23,7 +23,9 @@ namespace GalneVan.Widgets.SysBatchBrowse
             {
                 ptr = SHGetFileInfo(File, 0, ref fileInfo, (uint)Marshal.SizeOf(fileInfo), 0x101);
             }
-            return Icon.FromHandle(fileInfo.Handle);
+            Icon icon = (Icon)Icon.FromHandle(fileInfo.Handle).Clone();
+            DestroyIcon(fileInfo.Handle);
+            return icon;
         }
 
         public Icon Extract(string File)
@@ -33,6 +35,8 @@ namespace GalneVan.Widgets.SysBatchBrowse
 
         [DllImport("shell32.dll", EntryPoint = "SHGetFileInfo")]
         private static extern IntPtr SHGetFileInfo(string p0, uint p1, ref SysIconExtractor.FileIconInfo p2, uint p3, uint p4);
+        [DllImport("user32.dll", EntryPoint = "DestroyIcon")]
+        private static extern bool DestroyIcon(IntPtr p0);
         private struct FileIconInfo
         {
             public IntPtr Handle;

@@ -227,6 +227,7 @@ namespace GalneVan.Tools.SysPrerequesite
             {
                 WebRequest request = WebRequest.Create("http://mail.google.com");
                 WebResponse response = request.GetResponse();
+                response.Close();
                 _InternetConnection = true;
             }
             catch
@@ -302,6 +303,11 @@ namespace GalneVan.Tools.SysPrerequesite
                     DTData(_Novell, "Novell Installed");
                 }
 
+                if (this._Requisite.InternetConnection)
+                {
+                    _InternetConnection = _Net();
+                    DTData(_InternetConnection, "Internet Connection");
+                }
                 if (this._Requisite.AccessToFileSystem)
                 {
                     isFileSystemAccess();
@@ -341,6 +347,7 @@ namespace GalneVan.Tools.SysPrerequesite
             {
                 WebRequest request = WebRequest.Create("http://mail.google.com");
                 WebResponse response = request.GetResponse();
+                response.Close();
                 _GoogleApps = true;
 
             }
@@ -640,7 +647,7 @@ namespace GalneVan.Tools.SysPrerequesite
                     try
                     {
                         key = key.OpenSubKey(regKey, false);
-                        if (key != null)
+                        if (key != null && key.GetValue(string.Empty) != null)
                         {
                             path = key.GetValue(string.Empty).ToString();
                             if (File.Exists(path))
@@ -730,6 +737,7 @@ namespace GalneVan.Tools.SysPrerequesite
             {
                 logger.LogError("SysAlertMessage", "checkMsOffice", ex.Message);
             }
+            if (Retval) RegCloseKey(hkey);
 
             return Retval;
         }
@@ -854,6 +862,8 @@ namespace GalneVan.Tools.SysPrerequesite
 
 
                 }
+                else
+                    _Novell = true; // ProgID registered: Novell Installed
             }
             catch (Exception ex)
             {
@@ -1254,6 +1264,7 @@ namespace GalneVan.Tools.SysPrerequesite
             {
 
                 if (!_Is64BitProcess) return strOutlookVersion;
+                strOutlookVersion = null;
 
                 const String keyVersionPath = @"SOFTWARE\Microsoft\Office\14.0\Outlook";
                 RegistryKey lKeyForAllUsers = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(keyVersionPath, false);
@@ -1288,7 +1299,7 @@ namespace GalneVan.Tools.SysPrerequesite
                 logger.LogError("SysAlertMessage", "GetOutlookBitFormat", ex);  
             }
 
-            return strOutlookVersion;
+            return strOutlookVersion ?? "x86";
         }
         /// <summary>
         /// RegisterRedemption
@@ -1355,7 +1366,7 @@ namespace GalneVan.Tools.SysPrerequesite
             }
             catch (System.Exception Ex)
             {
-
+                logger.LogError("SysAlertMessage", "RegisterRedemption", Ex);
 
             }
 

@@ -19,7 +19,7 @@ namespace GalneVan.Tools
         YesNo = YESNO,
         /// <summary>Yes and No buttons</summary>
         YES_NO = YESNO,
-        /// <summary>Status OK (SynoMex alert: Yes and No buttons)</summary>
+        /// <summary>Status OK (OK button)</summary>
         StatusOK = 4
     }
 }

@@ -139,6 +139,7 @@ namespace GalneVan.Tools
                     {
                         m_objLogFile.LogError(CLASS_NAME, "FindAndKillProcess", ex);
                     }
+                    l_objProcess.Dispose();
                 }
             }
             catch (Exception ex)

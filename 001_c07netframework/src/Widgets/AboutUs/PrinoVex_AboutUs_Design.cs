@@ -133,6 +133,7 @@ namespace GalneVan.Widgets.SysAboutUs
                 VariableInitializeprocess.StartInfo.FileName = "iexplore";
                 VariableInitializeprocess.StartInfo.Arguments = this.supportLink.Text;
                 VariableInitializeprocess.Start();
+                VariableInitializeprocess.Dispose();
             }
             catch (Exception)
             {
@@ -148,6 +149,7 @@ namespace GalneVan.Widgets.SysAboutUs
                 VariableInitializeprocess.StartInfo.FileName = "iexplore";
                 VariableInitializeprocess.StartInfo.Arguments = this.blogLink.Text;
                 VariableInitializeprocess.Start();
+                VariableInitializeprocess.Dispose();
             }
             catch (Exception)
             {
@@ -162,6 +164,7 @@ namespace GalneVan.Widgets.SysAboutUs
                 VariableInitializeprocess.StartInfo.FileName = "iexplore";
                 VariableInitializeprocess.StartInfo.Arguments = this.faqLink.Text;
                 VariableInitializeprocess.Start();
+                VariableInitializeprocess.Dispose();
             }
             catch (Exception)
             {
@@ -177,6 +180,7 @@ namespace GalneVan.Widgets.SysAboutUs
                 VariableInitializeprocess.StartInfo.FileName = "iexplore";
                 VariableInitializeprocess.StartInfo.Arguments = this.productWebsiteLink.Text;
                 VariableInitializeprocess.Start();
+                VariableInitializeprocess.Dispose();
             }
             catch (Exception)
             {
@@ -192,6 +196,7 @@ namespace GalneVan.Widgets.SysAboutUs
                 VariableInitializeprocess.StartInfo.FileName = "iexplore";
                 VariableInitializeprocess.StartInfo.Arguments = this.companyLink.Text;
                 VariableInitializeprocess.Start();
+                VariableInitializeprocess.Dispose();
             }
             catch (Exception)
             {
@@ -206,6 +211,7 @@ namespace GalneVan.Widgets.SysAboutUs
                 VariableInitializeprocess.StartInfo.FileName = "iexplore";
                 VariableInitializeprocess.StartInfo.Arguments = this.prinoVexLink.Text;
                 VariableInitializeprocess.Start();
+                VariableInitializeprocess.Dispose();
             }
             catch (Exception)
             {
@@ -221,6 +227,7 @@ namespace GalneVan.Widgets.SysAboutUs
                 VariableInitializeprocess.StartInfo.FileName = "iexplore";
                 VariableInitializeprocess.StartInfo.Arguments = this.knowledgeBaseLink.Text;
                 VariableInitializeprocess.Start();
+                VariableInitializeprocess.Dispose();
             }
             catch (Exception)
             {

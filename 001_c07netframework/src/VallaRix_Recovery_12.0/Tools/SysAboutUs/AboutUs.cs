@@ -56,6 +56,7 @@ namespace GalneVan.Tools.SysAboutUs
                 process1.StartInfo.FileName = "iexplore";
                 process1.StartInfo.Arguments = this.ProductWebsiteLink.Text;
                 process1.Start();
+                process1.Dispose();
             }
             catch (Exception)
             {
@@ -79,6 +80,7 @@ namespace GalneVan.Tools.SysAboutUs
                 process1.StartInfo.FileName = "iexplore";
                 process1.StartInfo.Arguments = this.SupportLink.Text;
                 process1.Start();
+                process1.Dispose();
             }
             catch (Exception)
             {
@@ -102,6 +104,7 @@ namespace GalneVan.Tools.SysAboutUs
                 process1.StartInfo.FileName = "iexplore";
                 process1.StartInfo.Arguments = this.BlogLink.Text;
                 process1.Start();
+                process1.Dispose();
             }
             catch (Exception)
             {
@@ -125,6 +128,7 @@ namespace GalneVan.Tools.SysAboutUs
                 process1.StartInfo.FileName = "iexplore";
                 process1.StartInfo.Arguments = this.FaqLink.Text;
                 process1.Start();
+                process1.Dispose();
             }
             catch (Exception)
             {
@@ -148,6 +152,7 @@ namespace GalneVan.Tools.SysAboutUs
                 process1.StartInfo.FileName = "iexplore";
                 process1.StartInfo.Arguments = this.KnowledgeBaseLink.Text;
                 process1.Start();
+                process1.Dispose();
             }
             catch (Exception)
             {
@@ -171,6 +176,7 @@ namespace GalneVan.Tools.SysAboutUs
                 process1.StartInfo.FileName = "iexplore";
                 process1.StartInfo.Arguments = this.CompanyLink.Text;
                 process1.Start();
+                process1.Dispose();
             }
             catch (Exception)
             {
@@ -194,6 +200,7 @@ namespace GalneVan.Tools.SysAboutUs
                 process1.StartInfo.FileName = "iexplore";
                 process1.StartInfo.Arguments = this.PrinoVexLink.Text;
                 process1.Start();
+                process1.Dispose();
             }
             catch (Exception)
             {
@@ -223,7 +230,7 @@ namespace GalneVan.Tools.SysAboutUs
                 this.ProductVersionLabel.Text = p_objParams.ProductVersion;
                 if (!string.IsNullOrEmpty(p_objParams.CompanyName))
                 {
-                    this.CopyrightLabel.Text = "© " + DateTime.Now.Year.ToString() + " " + p_objParams.CompanyName + " Software Pvt. Ltd.";
+                    this.CopyrightLabel.Text = "© " + p_objParams.Year + " " + p_objParams.CompanyName + " Software Pvt. Ltd.";
                 }
                 else
                 {

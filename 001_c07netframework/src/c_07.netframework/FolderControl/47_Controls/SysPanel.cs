@@ -161,6 +161,7 @@ namespace GalneVan.Tools.SysPanel
         /// <param name="e">MouseEventArgs - Event Argument</param>
         protected override void OnMouseMove(MouseEventArgs e)
         {
+            base.OnMouseMove(e);
             if ((e.Button == MouseButtons.Left) && (parent != null) && (movableEnabled) == true)
             {
                 parent.Left += e.X - location.X;

@@ -46,6 +46,7 @@ namespace GalneVan.Tools.SysLabel
         /// <param name="e">MouseEventArgs - Event Argument</param>
         protected override void OnMouseMove(MouseEventArgs e)
         {
+            base.OnMouseMove(e);
             if ((e.Button == MouseButtons.Left) && (parent != null) && (movableEnabled))
             {
                 parent.Left += e.X - location.X;

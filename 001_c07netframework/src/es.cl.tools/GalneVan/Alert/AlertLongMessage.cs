@@ -246,8 +246,15 @@ namespace AlertDialogs
         /// <param name="e">The <see cref="System.Windows.Forms.LinkLabelLinkClickedEventArgs"/> instance containing the event data.</param>
         private void SysLabel_Path_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            string strLink = sysLabelPath.Links[0].LinkData.ToString();
-            Process.Start(strLink);
+            try
+            {
+                string strLink = sysLabelPath.Links[0].LinkData.ToString();
+                Process.Start(strLink);
+            }
+            catch (Exception ex)
+            {
+                m_objExceptionLogger.LogError("AlertLongMessage", "SysLabel_Path_LinkClicked", ex.Message);
+            }
         }
 
         #endregion

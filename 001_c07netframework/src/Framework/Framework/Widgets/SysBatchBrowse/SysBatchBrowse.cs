@@ -103,6 +103,7 @@ namespace GalneVan.Widgets.SysBatchBrowse
             iSize = GetFileSize(p_strFullPath);
             if (iSize != -1) strSize = iSize.ToString()+" KB";
             dataGridViewFiles.Rows.Add(new object[] { sicoIcon.ToBitmap(), strFileName, strSize, p_strFullPath});
+            sicoIcon.Dispose();
             m_arlPathLists.Add(p_strFullPath);
         }
 

@@ -12,6 +12,7 @@ namespace GalneVan.Library
         private static int c_iRECENTCOUNT = 6;
         private static ToolStripMenuItem m_msiRecentFilesMenu = null;
         private static List<string> m_rfRecentFiles;
+        private static readonly Logger.ExceptionLogger m_objLogFile = new Logger.ExceptionLogger("RecentFiles");
 
         public static void Init(ToolStripMenuItem p_MenuItem, MethodToCall p_method)
         {
@@ -55,12 +56,13 @@ namespace GalneVan.Library
             }
             catch (Exception ex)
             {
+                m_objLogFile.LogError("RecentFiles", "Init", ex);
             }
             finally
             {
                             if (reader != null) reader.Close();
                             reader = null;
-                if (File.Exists(@"Sys.rf")) File.Delete(@"Sys.rf");
+                if (File.Exists(@"Sys.rf") && m_rfRecentFiles != null) File.WriteAllLines(@"Sys.rf", m_rfRecentFiles);
             }
         }
 
@@ -87,6 +89,7 @@ namespace GalneVan.Library
                     {
                         msiRecentFileMenu.DropDownItems.RemoveAt(iLoopCount);
                         m_rfRecentFiles.RemoveAt(iLoopCount);
+                        iLoopCount--;
                     }
 
                     if ((iIndex = m_rfRecentFiles.IndexOf(sName)) != -1)
@@ -107,6 +110,11 @@ namespace GalneVan.Library
 
                     msiRecentFileMenu.DropDownItems.Insert(0,msiRecentMenu);
                     m_rfRecentFiles.Insert(0,sName);
+                    if (m_rfRecentFiles.Count > c_iRECENTCOUNT)
+                    {
+                        msiRecentFileMenu.DropDownItems.RemoveAt(c_iRECENTCOUNT);
+                        m_rfRecentFiles.RemoveAt(c_iRECENTCOUNT);
+                    }
 
                     writer = new StreamWriter(@"Sys.rf", false);
                     foreach (string sRecentPath in m_rfRecentFiles)
@@ -115,6 +123,7 @@ namespace GalneVan.Library
             }
             catch (Exception ex)
             {
+                m_objLogFile.LogError("RecentFiles", "Add", ex);
             }
             finally
             {
@@ -129,7 +138,8 @@ namespace GalneVan.Library
                 if (p_strPath.Contains(@"\"))
                 {
                     p_iCount = p_strPath.LastIndexOf(@"\");
-                    p_iCount = p_strPath.Substring(0, p_iCount - 1).LastIndexOf(@"\");
+                    int iPrevious = p_strPath.Substring(0, p_iCount - 1).LastIndexOf(@"\");
+                    if (iPrevious != -1) p_iCount = iPrevious;
                 }
                 p_strPath = p_strPath.Substring(0,3) + "..." + p_strPath.Substring(p_iCount,p_strPath.Length-p_iCount) ;
             }

@@ -32,6 +32,10 @@ namespace GalneVan.Tools.SysForm
         private static string m_dllName = "SatelliteAssembly.dll";
         private static string m_resourceName = @"SatelliteAssembly.OUTLOOKBUTTONHIGHLIGHT.png";
         /// <summary>
+        /// The button highlight, loaded once from the satellite assembly
+        /// </summary>
+        private Image m_imgButtonHighlight = null;
+        /// <summary>
         ///  Flag to prevent OnPaint being called again from InvalidateRegion
         /// </summary>
         internal bool bIsPaintCalled = false;
@@ -100,7 +104,7 @@ namespace GalneVan.Tools.SysForm
                 {
                     if (m_objControl is Button)
                     {
-                        ToolTip m_objToolTip = new ToolTip();
+                        ToolTip m_objToolTip = new ToolTip(components);
                         m_objToolTip.AutoPopDelay = 5000;
                         m_objToolTip.InitialDelay = 500;
                         m_objToolTip.ReshowDelay = 500;
@@ -162,7 +166,7 @@ namespace GalneVan.Tools.SysForm
                         }
                         else
                         {
-                            ToolTip m_objToolTip = new ToolTip();
+                            ToolTip m_objToolTip = new ToolTip(components);
                             m_objToolTip.AutoPopDelay = 3000;
                             m_objToolTip.InitialDelay = 500;
                             m_objToolTip.ReshowDelay = 500;
@@ -327,7 +331,7 @@ namespace GalneVan.Tools.SysForm
                 Control m_objControl = (Control)sender;
                 if (m_objControl is Button)
                 {
-                    m_objControl.BackgroundImage = LoadResourceImage();
+                    m_objControl.BackgroundImage = m_imgButtonHighlight ?? (m_imgButtonHighlight = LoadResourceImage());
                     m_objControl.BackgroundImageLayout = ImageLayout.Stretch;
                     ((Button)m_objControl).FlatStyle = FlatStyle.Flat;
                 }

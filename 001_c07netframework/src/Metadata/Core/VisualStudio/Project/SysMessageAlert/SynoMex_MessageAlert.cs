@@ -77,7 +77,7 @@ namespace GalneVan.Widgets.SysMessageAlert
         /// </summary> 
         internal void ConfigureButtons(Choice choice)
         {
-            if (choice == Choice.StatusOK)
+            if (choice == Choice.YESNO)
             {
                 btnNo.Visible = true;
                 btnYes.Visible = true;

@@ -203,6 +203,7 @@ namespace DashedBorderWidgets
         public void SetBorderColor(Color color)
         {
             borderColor = color;
+            borderPen.Color = color;
             this.Invalidate();
         }
 
@@ -236,7 +237,7 @@ namespace DashedLineWidgets
     #region ";== Module : WordPanel.cs"
     class DashedTopLinePanel : Panel
     {
-        private static Color lineColor = Color.Black;
+        private Color lineColor = Color.Black;
         private Pen linePen;
 
         private static readonly float LineWidth = 1.0F;
@@ -250,6 +251,7 @@ namespace DashedLineWidgets
             set
             {
                 lineColor = value;
+                if (linePen != null) linePen.Dispose();
                 linePen = new System.Drawing.Pen(lineColor, LineWidth);
                 Invalidate();
             }
@@ -299,7 +301,7 @@ namespace DashedLineWidgets
             linePen.DashOffset = 3.0F;
             linePen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
             // Draw the dottd line
-            graphics.DrawLine(linePen, 0, 0, Width, 0);
+            graphics.DrawLine(linePen, 0, 0, lineLength, 0);
         }
     }
     #endregion

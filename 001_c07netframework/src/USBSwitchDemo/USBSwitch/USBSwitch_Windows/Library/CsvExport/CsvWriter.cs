@@ -30,8 +30,10 @@ namespace CsvExport
                         value = row[i].ToString();
 
                         value = value.Replace("%2F", "/");
-                        value = value.Replace("%25", "%");
                         value = value.Replace("%5C", "\\");
+                        value = value.Replace("%25", "%");
+                        if (value.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) >= 0)
+                            value = "\"" + value.Replace("\"", "\"\"") + "\"";
 
                         reader.Write(value);
                     }
