@@ -321,7 +321,8 @@ namespace ImageViewerPro.Tests
         public void SinglePdf_TwoImagesPerPage_OneFileWithHalfThePages()
         {
             // TGA and ICO name no format in their content: the stamp reads them by their extension
-            Open("FULL", "a.jpg", "b.png", "c.gif", "d.bmp", "e.heic", "f.tga", "g.ico");
+            Open("FULL", "a.jpg", "b.png", "c.gif", "d.bmp", "e.heic", "f.tga", "g.ico", "h.png");
+            File.WriteAllText(Path.Combine(m_strSrc, "h.png"), "not an image");
             Choose("PDF");
             Control<RadioButton>("radiosinglePDF").Checked = true;
             Control<NumericUpDown>("numericCount").Value = 2;
@@ -335,6 +336,22 @@ namespace ImageViewerPro.Tests
             Assert.Equal(2, Images(l_objReader, 3));
             Assert.Equal(1, Images(l_objReader, 4));
             l_objReader.Close();
+            // the unreadable image is neither counted nor shown as completed
+            Assert.All(m_objForm.MergeProcessPresenterObj.gv_showgrid.Rows.Cast<DataGridViewRow>(),
+                r => Assert.Equal(r.Cells[0].Value.ToString().EndsWith("h.png") ? Common.Failed : Common.Completed, r.Cells[2].Value));
+            Assert.Contains("Converted file(s): 7", Summary());
+
+            // the cells the images were fitted into leave the A4 page alone: a 500 x 400 image converted next keeps its size
+            string l_strBig = Path.Combine(m_strDir, "big.png");
+            using (Bitmap l_objBig = new Bitmap(500, 400))
+                l_objBig.Save(l_strBig, ImageFormat.Png);
+            using (new DialogAnswerer(l_strBig))
+                ProgramUi.Click(Screen, "btn_addFiles_Click");
+            Control<RadioButton>("radioindividualPDF").Checked = true;
+            Convert();
+            PdfReader l_objBigReader = Pdf(OutPath("big.pdf", "(1)"));
+            Assert.Contains("500 0 0 400 ", Encoding.ASCII.GetString(l_objBigReader.GetPageContent(1)));
+            l_objBigReader.Close();
         }
 
         [Fact]
@@ -502,17 +519,35 @@ namespace ImageViewerPro.Tests
         }
 
         [Fact]
-        public void FreeSpace_UnknownDrive_AlertsAndWritesNothing()
+        public void FreeSpace_DestinationWithoutADriveRoot_IsNotRefused()
         {
             Open("FULL", "a.jpg");
             Choose("PDF");
-            // a destination without a root: its drive's free space is unknown (0 GB)
-            Control<TextBox>("txt_savingpath").Text = "pvx-no-root-" + Guid.NewGuid().ToString("N");
+            // a destination whose root is no drive (as a network share's): its free space is not known, so it is not refused
+            Control<TextBox>("txt_savingpath").Text = GetRelativePath(Directory.GetCurrentDirectory(), m_strDest);
 
             List<string> l_lstSeen = Convert();
 
-            Assert.Contains(l_lstSeen, s => s.Contains("Required free space is not available"));
-            Assert.Empty(Directory.GetDirectories(Directory.GetCurrentDirectory(), "pvx-no-root-*"));
+            Assert.DoesNotContain(l_lstSeen, s => s.Contains("Required free space is not available"));
+            Assert.Equal(new[] { "a.pdf" }, Outputs());
+        }
+
+        private static string GetRelativePath(string p_strFrom, string p_strTo)
+        {
+            return Uri.UnescapeDataString(new Uri(p_strFrom.TrimEnd('/') + "/").MakeRelativeUri(new Uri(p_strTo)).ToString());
+        }
+
+        /// <summary>The print preview step leaves the source PDF as it was.</summary>
+        [Fact]
+        public void PrintPreviewBates_KeepsTheSourcePdf()
+        {
+            string l_strPdf = Path.Combine(m_strDir, "doc.pdf");
+            byte[] l_arrPdf = Encoding.ASCII.GetBytes("%PDF-1.4\n%%EOF\n");
+            File.WriteAllBytes(l_strPdf, l_arrPdf);
+
+            new PDFITextSharp().printSelectedPreviewBates(l_strPdf);
+
+            Assert.Equal(l_arrPdf, File.ReadAllBytes(l_strPdf));
         }
 
         [Fact]
@@ -560,10 +595,12 @@ namespace ImageViewerPro.Tests
             log4net.Config.BasicConfigurator.Configure(l_objLog);
             Control<RadioButton>("rdo_print").Checked = true;
             Choose("PDF");
+            Control<ComboBox>("chk_pagesize").SelectedItem = "A3";
 
             Convert();
 
-            Assert.Contains(l_objLog.GetEvents(), e => e.RenderedMessage.StartsWith("Print (stand-in, no printer): file '" + OutPath("a.pdf") + "', 1 page(s)"));
+            Assert.Contains(l_objLog.GetEvents(), e => e.RenderedMessage.StartsWith("Print (stand-in, no printer): file '" + OutPath("a.pdf") + "', 1 page(s)")
+                && e.RenderedMessage.Contains("PaperSize=[PaperSize A3 Kind=Custom Height=1654 Width=1169]"));
             // the folder is removed; its files, named with "\\" beside it on Linux, are not in it to be deleted
             Assert.False(Directory.Exists(OutFolder()));
         }

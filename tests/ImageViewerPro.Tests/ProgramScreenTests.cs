@@ -255,6 +255,16 @@ namespace ImageViewerPro.Tests
             Assert.True(Common.isOrientation);
             Assert.Contains(l_objConvert.Seen, s => s.Contains("Please enter user password"));
             Assert.Same(Control<TabPage>("tabsettings"), Control<TabControl>("tabControl_split_merge").SelectedTab);
+            // a typed password stays when the user leaves its box and comes back to it
+            foreach (string l_strBox in new[] { "UserPassword", "PermissionPass" })
+            {
+                TextBox l_txtBox = Control<TextBox>("txt" + l_strBox);
+                ProgramUi.Call(Screen, "Txt" + l_strBox + "_GotFocus", l_txtBox, EventArgs.Empty);
+                l_txtBox.Text = "typed-pw";
+                ProgramUi.Call(Screen, "Txt" + l_strBox + "_LostFocus", l_txtBox, EventArgs.Empty);
+                ProgramUi.Call(Screen, "Txt" + l_strBox + "_GotFocus", l_txtBox, EventArgs.Empty);
+                Assert.Equal("typed-pw", l_txtBox.Text);
+            }
         }
 
         [Fact]

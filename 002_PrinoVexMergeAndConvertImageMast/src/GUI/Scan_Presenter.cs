@@ -56,7 +56,7 @@ namespace ImageViewerPro
                             using (MemoryStream ms = new MemoryStream())
                             {
                                 image.Write(ms, MagickFormat.Jpg);
-                                imageGlobal = new Bitmap(new Bitmap(ms));
+                                using (Bitmap decoded = new Bitmap(ms)) imageGlobal = new Bitmap(decoded);
                                 pctrbox.Image = imageGlobal;
                                 ms.Dispose();
                             }
@@ -75,7 +75,8 @@ namespace ImageViewerPro
                 }
                 catch (Exception)
                 {
-                    stream.Close();
+                    if (stream != null)
+                        stream.Close();
                     if (!flag)
                     {
                         try
@@ -627,9 +628,11 @@ namespace ImageViewerPro
                                 {
                                     m_objLogFile.Error("Class Name: " + m_strclassName + "Error Msg: " + tempEx?.ToString());
                                 }
+                                disImage.Dispose();
                             }
-                            catch (Exception)
+                            catch (Exception targaEx)
                             {
+                                m_objLogFile.Error("Class Name: " + m_strclassName + "Error Msg: " + targaEx?.ToString());
                             }
                         }
                     }

@@ -30,6 +30,7 @@ namespace ImageViewerPro
         public const string Stop = "Do you want to stop the conversion process?";
         public const string Inprogress = "In progress";
         public const string Completed = "Completed";
+        public const string Failed = "Failed";
         #endregion
 
         #region Licence

@@ -224,7 +224,7 @@ namespace ImageViewerPro
                 tfs_KB = (lo_total_free_space % (1024.0 * 1024)) / 1024;
                 lo_free_GB = Math.Round(((tfs_MB + tfs_KB / 1024)) / 1024.0, 2);
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { lo_free_GB = double.MaxValue; } // no drive root (a network share): its free space is not known
             return lo_free_GB;
         }
 
@@ -289,6 +289,7 @@ namespace ImageViewerPro
             int ll_resultIndex = 0;
             m_FileProtectionAsposePDF = new FileProtectionAsposePDF();
             Aspose.Pdf.ImageStamp PDFImageStamp = null;
+            Aspose.Pdf.PageSize f_cellSize = new Aspose.Pdf.PageSize(0, 0); // the size of one image's cell on a page
             Common.PageIndex = 1;
             Common.CurrentImageCount = 1;
             string f_outputPDF = null;
@@ -392,6 +393,7 @@ namespace ImageViewerPro
 
                         Common.CurrentIndex = p_i;
                         string f_pass = string.Empty;
+                        bool f_isFailed = false;
 
                         if (Common.stop)
                         {
@@ -581,11 +583,11 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 335;
-                                                Aspose.Pdf.PageSize.A4.Width = 405;
+                                                f_cellSize.Height = 335;
+                                                f_cellSize.Width = 405;
 
 
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages.Add();
@@ -629,9 +631,9 @@ namespace ImageViewerPro
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
 
-                                                Aspose.Pdf.PageSize.A4.Width = 405;
-                                                Aspose.Pdf.PageSize.A4.Height = 335;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Width = 405;
+                                                f_cellSize.Height = 335;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
                                                 Common.CurrentImageCount = 1;
@@ -678,10 +680,10 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 225;
-                                                Aspose.Pdf.PageSize.A4.Width = 270;
+                                                f_cellSize.Height = 225;
+                                                f_cellSize.Width = 270;
 
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages.Add();
@@ -724,9 +726,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 225;
-                                                Aspose.Pdf.PageSize.A4.Width = 270;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 225;
+                                                f_cellSize.Width = 270;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
                                                 Common.CurrentImageCount = Common.CurrentImageCount + 1;
 
@@ -766,9 +768,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 225;
-                                                Aspose.Pdf.PageSize.A4.Width = 270;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 225;
+                                                f_cellSize.Width = 270;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
                                                 Common.CurrentImageCount = 1;
 
@@ -814,9 +816,9 @@ namespace ImageViewerPro
                                                 PDFImageStamp.VerticalAlignment = Aspose.Pdf.VerticalAlignment.Top;
                                                 PDFImageStamp.HorizontalAlignment = Aspose.Pdf.HorizontalAlignment.Left;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 330;
-                                                Aspose.Pdf.PageSize.A4.Width = 297;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 330;
+                                                f_cellSize.Width = 297;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
                                                 if (Common.isOrientation)
                                                 {
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
@@ -858,9 +860,9 @@ namespace ImageViewerPro
                                                 PDFImageStamp.VerticalAlignment = Aspose.Pdf.VerticalAlignment.Top;
                                                 PDFImageStamp.HorizontalAlignment = Aspose.Pdf.HorizontalAlignment.Right;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 330;
-                                                Aspose.Pdf.PageSize.A4.Width = 297;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 330;
+                                                f_cellSize.Width = 297;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
                                                 if (Common.isOrientation)
                                                 {
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
@@ -901,9 +903,9 @@ namespace ImageViewerPro
                                                 PDFImageStamp.VerticalAlignment = Aspose.Pdf.VerticalAlignment.Bottom;
                                                 PDFImageStamp.HorizontalAlignment = Aspose.Pdf.HorizontalAlignment.Left;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 330;
-                                                Aspose.Pdf.PageSize.A4.Width = 297;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 330;
+                                                f_cellSize.Width = 297;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
                                                 if (Common.isOrientation)
                                                 {
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
@@ -945,9 +947,9 @@ namespace ImageViewerPro
                                                 PDFImageStamp.VerticalAlignment = Aspose.Pdf.VerticalAlignment.Bottom;
                                                 PDFImageStamp.HorizontalAlignment = Aspose.Pdf.HorizontalAlignment.Right;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 330;
-                                                Aspose.Pdf.PageSize.A4.Width = 297;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 330;
+                                                f_cellSize.Width = 297;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
                                                 if (Common.isOrientation)
                                                 {
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
@@ -991,9 +993,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 225;
-                                                Aspose.Pdf.PageSize.A4.Width = 270;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 225;
+                                                f_cellSize.Width = 270;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
                                                 f_sourceDocument.Pages.Add();
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
                                                 Common.CurrentImageCount = Common.CurrentImageCount + 1;
@@ -1034,9 +1036,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 225;
-                                                Aspose.Pdf.PageSize.A4.Width = 270;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 225;
+                                                f_cellSize.Width = 270;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
                                                 Common.CurrentImageCount = Common.CurrentImageCount + 1;
@@ -1076,9 +1078,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 225;
-                                                Aspose.Pdf.PageSize.A4.Width = 270;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 225;
+                                                f_cellSize.Width = 270;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
@@ -1119,9 +1121,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 225;
-                                                Aspose.Pdf.PageSize.A4.Width = 270;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 225;
+                                                f_cellSize.Width = 270;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
@@ -1162,9 +1164,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 225;
-                                                Aspose.Pdf.PageSize.A4.Width = 270;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 225;
+                                                f_cellSize.Width = 270;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
@@ -1212,10 +1214,10 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 225;
-                                                Aspose.Pdf.PageSize.A4.Width = 270;
+                                                f_cellSize.Height = 225;
+                                                f_cellSize.Width = 270;
 
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
                                                 f_sourceDocument.Pages.Add();
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
                                                 Common.CurrentImageCount = Common.CurrentImageCount + 1;
@@ -1256,9 +1258,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 225;
-                                                Aspose.Pdf.PageSize.A4.Width = 270;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 225;
+                                                f_cellSize.Width = 270;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
                                                 Common.CurrentImageCount = Common.CurrentImageCount + 1;
@@ -1298,9 +1300,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 225;
-                                                Aspose.Pdf.PageSize.A4.Width = 270;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 225;
+                                                f_cellSize.Width = 270;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
@@ -1341,9 +1343,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 225;
-                                                Aspose.Pdf.PageSize.A4.Width = 270;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 225;
+                                                f_cellSize.Width = 270;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
@@ -1385,9 +1387,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 225;
-                                                Aspose.Pdf.PageSize.A4.Width = 270;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 225;
+                                                f_cellSize.Width = 270;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
                                                 Common.CurrentImageCount = Common.CurrentImageCount + 1;
@@ -1427,9 +1429,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 225;
-                                                Aspose.Pdf.PageSize.A4.Width = 270;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 225;
+                                                f_cellSize.Width = 270;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
@@ -1477,9 +1479,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 150;
-                                                Aspose.Pdf.PageSize.A4.Width = 180;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 150;
+                                                f_cellSize.Width = 180;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
                                                 f_sourceDocument.Pages.Add();
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
                                                 Common.CurrentImageCount = Common.CurrentImageCount + 1;
@@ -1521,9 +1523,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 150;
-                                                Aspose.Pdf.PageSize.A4.Width = 180;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 150;
+                                                f_cellSize.Width = 180;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
                                                 Common.CurrentImageCount = Common.CurrentImageCount + 1;
@@ -1563,9 +1565,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 150;
-                                                Aspose.Pdf.PageSize.A4.Width = 180;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 150;
+                                                f_cellSize.Width = 180;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
@@ -1606,9 +1608,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 150;
-                                                Aspose.Pdf.PageSize.A4.Width = 180;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 150;
+                                                f_cellSize.Width = 180;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
@@ -1649,9 +1651,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 150;
-                                                Aspose.Pdf.PageSize.A4.Width = 180;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 150;
+                                                f_cellSize.Width = 180;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
@@ -1692,9 +1694,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 150;
-                                                Aspose.Pdf.PageSize.A4.Width = 180;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 150;
+                                                f_cellSize.Width = 180;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
                                                 Common.CurrentImageCount = Common.CurrentImageCount + 1;
@@ -1733,9 +1735,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 150;
-                                                Aspose.Pdf.PageSize.A4.Width = 180;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 150;
+                                                f_cellSize.Width = 180;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
@@ -1782,9 +1784,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 150;
-                                                Aspose.Pdf.PageSize.A4.Width = 180;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 150;
+                                                f_cellSize.Width = 180;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages.Add();
@@ -1827,9 +1829,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 150;
-                                                Aspose.Pdf.PageSize.A4.Width = 180;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 150;
+                                                f_cellSize.Width = 180;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
@@ -1870,9 +1872,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 150;
-                                                Aspose.Pdf.PageSize.A4.Width = 180;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 150;
+                                                f_cellSize.Width = 180;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
@@ -1913,9 +1915,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 150;
-                                                Aspose.Pdf.PageSize.A4.Width = 180;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 150;
+                                                f_cellSize.Width = 180;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
@@ -1955,9 +1957,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 150;
-                                                Aspose.Pdf.PageSize.A4.Width = 180;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 150;
+                                                f_cellSize.Width = 180;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
@@ -1997,9 +1999,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 150;
-                                                Aspose.Pdf.PageSize.A4.Width = 180;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 150;
+                                                f_cellSize.Width = 180;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
@@ -2039,9 +2041,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 150;
-                                                Aspose.Pdf.PageSize.A4.Width = 180;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 150;
+                                                f_cellSize.Width = 180;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
@@ -2082,9 +2084,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 150;
-                                                Aspose.Pdf.PageSize.A4.Width = 180;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 150;
+                                                f_cellSize.Width = 180;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
@@ -2131,9 +2133,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 150;
-                                                Aspose.Pdf.PageSize.A4.Width = 180;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 150;
+                                                f_cellSize.Width = 180;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages.Add();
@@ -2176,9 +2178,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 150;
-                                                Aspose.Pdf.PageSize.A4.Width = 180;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 150;
+                                                f_cellSize.Width = 180;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
                                                 Common.CurrentImageCount = Common.CurrentImageCount + 1;
@@ -2218,9 +2220,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 150;
-                                                Aspose.Pdf.PageSize.A4.Width = 180;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 150;
+                                                f_cellSize.Width = 180;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
@@ -2260,9 +2262,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 150;
-                                                Aspose.Pdf.PageSize.A4.Width = 180;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 150;
+                                                f_cellSize.Width = 180;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
@@ -2304,9 +2306,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 150;
-                                                Aspose.Pdf.PageSize.A4.Width = 180;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 150;
+                                                f_cellSize.Width = 180;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
@@ -2346,9 +2348,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 150;
-                                                Aspose.Pdf.PageSize.A4.Width = 180;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 150;
+                                                f_cellSize.Width = 180;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
@@ -2389,9 +2391,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 150;
-                                                Aspose.Pdf.PageSize.A4.Width = 180;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 150;
+                                                f_cellSize.Width = 180;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
@@ -2432,9 +2434,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 150;
-                                                Aspose.Pdf.PageSize.A4.Width = 180;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 150;
+                                                f_cellSize.Width = 180;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
@@ -2474,9 +2476,9 @@ namespace ImageViewerPro
                                                 if (Common.isOrientation)
                                                     PDFImageStamp.Rotate = Aspose.Pdf.Rotation.on90;
 
-                                                Aspose.Pdf.PageSize.A4.Height = 150;
-                                                Aspose.Pdf.PageSize.A4.Width = 180;
-                                                SetPortatitePageScalling(Aspose.Pdf.PageSize.A4, PDFImageStamp);
+                                                f_cellSize.Height = 150;
+                                                f_cellSize.Width = 180;
+                                                SetPortatitePageScalling(f_cellSize, PDFImageStamp);
 
 
                                                 f_sourceDocument.Pages[Common.PageIndex].AddStamp(PDFImageStamp);
@@ -2491,7 +2493,9 @@ namespace ImageViewerPro
                             }
                             catch (Exception ex)
                             {
-
+                                m_objLogFile.Error("Class Name : " + ClassName + "  Function Name :" + ls_FunctionName + ex);
+                                ll_convertedCounter--;
+                                f_isFailed = true;
                             }
 
                         }
@@ -2524,7 +2528,7 @@ namespace ImageViewerPro
 
                         try
                         {
-                            m_objMergeProcessPresenter.gv_showgrid.Rows[p_i].Cells[2].Value = Common.Completed;
+                            m_objMergeProcessPresenter.gv_showgrid.Rows[p_i].Cells[2].Value = f_isFailed ? Common.Failed : Common.Completed;
                         }
 
                         catch (Exception ex) { }
@@ -3627,7 +3631,8 @@ namespace ImageViewerPro
                     if (Common.isOrientation)
                         pageSettings.Landscape = true;
                 }
-                pageSettings.PaperSize = new PaperSize(Common.PageSize, 827, 1169);
+                pageSettings.PaperSize = Common.PageSize.Equals("A3") ? new PaperSize(Common.PageSize, 1169, 1654)
+                    : Common.PageSize.Equals("Letter") ? new PaperSize(Common.PageSize, 850, 1100) : new PaperSize(Common.PageSize, 827, 1169);
                 if (Common.isMargin)
                 {
                     pageSettings.Margins = new Margins(
@@ -3637,7 +3642,6 @@ namespace ImageViewerPro
                      (int)Convert.ToInt16(Common.BottomMargin));
                 }
                 pdfView.PrintDocumentWithSettings(pageSettings, printerSettings);
-                pdfView.Close();
             }
             catch (Exception ex)
             {
@@ -3645,6 +3649,8 @@ namespace ImageViewerPro
             }
             finally
             {
+                if (pdfView != null)
+                    pdfView.Close();
                 pdfView = null;
                 printerSettings = null;
                 pageSettings = null;

@@ -74,6 +74,8 @@ namespace ImageViewerPro
                         {
                             if (Path.GetExtension(gv_Files.Rows[0].Cells[0].Value.ToString())==".gif")
                             {
+                                if (stream != null)
+                                    stream.Close();
                                 stream= new FileStream(gv_Files.Rows[0].Cells[0].Value.ToString(), FileMode.Open, FileAccess.Read);
                                 Preview_picture.Image =System.Drawing.Image.FromStream(stream);
                                 IsBase64File = false;
@@ -90,7 +92,7 @@ namespace ImageViewerPro
 
                                     images.Write(ms, ImageMagick.MagickFormat.Jpg);
                              
-                                       bmImage = new Bitmap(new Bitmap(ms));
+                                       using (Bitmap decoded = new Bitmap(ms)) bmImage = new Bitmap(decoded);
                                     Preview_picture.Image = bmImage;
                                         ms.Dispose();
                                     }
@@ -246,7 +248,7 @@ namespace ImageViewerPro
             catch (Exception ex)
             {
                 m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name: " + methodName + ex);
-                btn_merge.Enabled = true;
+                BeginInvoke(new MethodInvoker(delegate { btn_merge.Enabled = true; }));
             }
         }
         /// <summary>
@@ -530,9 +532,8 @@ namespace ImageViewerPro
                 }
                 else
                 {
-                    txtUserPassword.Text = "Enter Password Here";
-                    txtUserPassword.PasswordChar = '\0';
-                    txtUserPassword.ForeColor = Color.Gray;
+                    txtUserPassword.PasswordChar = '*';
+                    txtUserPassword.ForeColor = Color.Black;
                 }
             }
             catch (Exception ex)
@@ -575,9 +576,8 @@ namespace ImageViewerPro
                 }
                 else
                 {
-                    txtPermissionPass.Text = "Enter Password Here";
-                    txtPermissionPass.PasswordChar = '\0';
-                    txtPermissionPass.ForeColor = Color.Gray;
+                    txtPermissionPass.PasswordChar = '*';
+                    txtPermissionPass.ForeColor = Color.Black;
                 }
             }
             catch (Exception ex)

@@ -238,8 +238,9 @@ namespace ImageViewerPro
 				{
 					pdfViewer1.FileName = fileStoragePath + @"\Preview.pdf";
 				}
-				catch (Exception)
+				catch (Exception previewEx)
 				{
+					m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name: M_WorkerPreview_RunWorkerCompleted()" + previewEx);
 				}
 
 				pdfViewer1.Dock = DockStyle.Fill;
@@ -527,8 +528,11 @@ namespace ImageViewerPro
 
 			using (var msPdfDocStream = new System.IO.MemoryStream(imageBytes, 0, imageBytes.Length))
 			{
-				System.Drawing.Image setImage = new System.Drawing.Bitmap(System.Drawing.Image.FromStream(msPdfDocStream, true));
-				return setImage;
+				using (System.Drawing.Image decodedImage = System.Drawing.Image.FromStream(msPdfDocStream, true))
+				{
+					System.Drawing.Image setImage = new System.Drawing.Bitmap(decodedImage);
+					return setImage;
+				}
 			}
 		}
 

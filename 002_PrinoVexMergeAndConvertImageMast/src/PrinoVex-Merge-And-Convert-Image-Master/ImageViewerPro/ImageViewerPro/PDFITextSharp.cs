@@ -27,7 +27,7 @@ namespace ImageViewerPro
 
             try
             {
-                byte[] bytes = new byte[0];
+                byte[] bytes = File.ReadAllBytes(PDFSource);
                 string strTempPath = Path.GetDirectoryName(PDFSource);
 
                 strTempPath = strTempPath + "\\temp.pdf";
@@ -42,7 +42,7 @@ namespace ImageViewerPro
                 //move temp file to source
                 File.Delete(PDFSource);
                 File.Move(strTempPath, PDFSource);
-                return strTempPath;
+                return PDFSource;
             }
             catch (Exception exception)
             {

@@ -149,6 +149,7 @@ namespace ImageViewerPro
                                     isFileAlreadyAdded = checkFileAlreadyAdded(file);
                                     if (isFileAlreadyAdded)
                                     {
+                                        Common.IsDublicate = true;
                                         continue;
                                     }
                                 }

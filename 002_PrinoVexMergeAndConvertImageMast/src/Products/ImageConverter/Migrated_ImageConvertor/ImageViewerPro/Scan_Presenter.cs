@@ -207,6 +207,7 @@ namespace ImageViewerPro
                         stream = new FileStream(Convert.ToString(dr["Selected File(s)"]), FileMode.Open, FileAccess.Read);
                         pb.Image = Image.FromStream(stream);
                         stream.Close();
+                        pb.Image.Dispose();
                     }
                 }
                 catch (Exception)
@@ -306,7 +307,7 @@ namespace ImageViewerPro
                             using (MemoryStream ms = new MemoryStream())
                             {
                                 image.Write(ms, MagickFormat.Jpeg);
-                                img = new Bitmap(new Bitmap(ms));
+                                using (Bitmap decoded = new Bitmap(ms)) img = new Bitmap(decoded);
                                 pb.Image = img;
                                 ms.Dispose();
                             }
@@ -432,7 +433,7 @@ namespace ImageViewerPro
                             using (MemoryStream ms = new MemoryStream())
                             {
                                 image.Write(ms, MagickFormat.Jpeg);
-                                img = new Bitmap(new Bitmap(ms));
+                                using (Bitmap decoded = new Bitmap(ms)) img = new Bitmap(decoded);
                                 pb.Image = img;
                                 ms.Dispose();
                             }
@@ -558,7 +559,7 @@ namespace ImageViewerPro
                             using (MemoryStream ms = new MemoryStream())
                             {
                                 image.Write(ms, MagickFormat.Jpeg);
-                                img = new Bitmap(new Bitmap(ms));
+                                using (Bitmap decoded = new Bitmap(ms)) img = new Bitmap(decoded);
                                 pb.Image = img;
                                 ms.Dispose();
                             }
