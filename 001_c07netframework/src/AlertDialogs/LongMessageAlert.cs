@@ -337,7 +337,7 @@ namespace AlertDialogs
             this.sysPanelPictureBox.Margin = new Padding(0);
             this.sysPanelPictureBox.Movable = false;
             this.sysPanelPictureBox.Name = "sysPanelPictureBox";
-            this.sysPanelPictureBox.PanelBorderColor = SysPanel.MyEnum.Default;
+            this.sysPanelPictureBox.PanelBorderColor = SysPanel.BorderLineColor.Default;
             this.sysPanelPictureBox.Size = new System.Drawing.Size(77, 85);
             this.sysPanelPictureBox.TabIndex = 1;
             // 
@@ -364,7 +364,7 @@ namespace AlertDialogs
             this.sysPanelMessage.Margin = new Padding(0);
             this.sysPanelMessage.Movable = false;
             this.sysPanelMessage.Name = "sysPanelMessage";
-            this.sysPanelMessage.PanelBorderColor = SysPanel.MyEnum.Default;
+            this.sysPanelMessage.PanelBorderColor = SysPanel.BorderLineColor.Default;
             this.sysPanelMessage.Size = new System.Drawing.Size(438, 85);
             this.sysPanelMessage.TabIndex = 0;
             // 
@@ -406,7 +406,7 @@ namespace AlertDialogs
             this.titlePanel.Margin = new Padding(0);
             this.titlePanel.Movable = true;
             this.titlePanel.Name = "sysPanel_Title";
-            this.titlePanel.PanelBorderColor = SysPanel.MyEnum.Default;
+            this.titlePanel.PanelBorderColor = SysPanel.BorderLineColor.Default;
             this.titlePanel.Size = new System.Drawing.Size(515, 21);
             this.titlePanel.TabIndex = 0;
             // 
@@ -449,7 +449,7 @@ namespace AlertDialogs
             this.bottomPanel.Margin = new Padding(0);
             this.bottomPanel.Movable = false;
             this.bottomPanel.Name = "sysPanel_Bottom";
-            this.bottomPanel.PanelBorderColor = SysPanel.MyEnum.Default;
+            this.bottomPanel.PanelBorderColor = SysPanel.BorderLineColor.Default;
             this.bottomPanel.Size = new System.Drawing.Size(515, 33);
             this.bottomPanel.TabIndex = 1;
             // 

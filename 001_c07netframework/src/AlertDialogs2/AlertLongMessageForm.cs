@@ -308,7 +308,7 @@ namespace AlertDialogs2
             this.sysPanelPictureBox.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelPictureBox.Movable = false;
             this.sysPanelPictureBox.Name = "sysPanelPictureBox";
-            this.sysPanelPictureBox.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelPictureBox.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderLineColor.Default;
             this.sysPanelPictureBox.Size = new System.Drawing.Size(76, 83);
             this.sysPanelPictureBox.TabIndex = 1;
             // 
@@ -336,7 +336,7 @@ namespace AlertDialogs2
             this.sysPanelMessage.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelMessage.Movable = false;
             this.sysPanelMessage.Name = "sysPanelMessage";
-            this.sysPanelMessage.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelMessage.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderLineColor.Default;
             this.sysPanelMessage.Size = new System.Drawing.Size(437, 83);
             this.sysPanelMessage.TabIndex = 0;
             // 
@@ -379,7 +379,7 @@ namespace AlertDialogs2
             this.TitlePanel.Margin = new System.Windows.Forms.Padding(0);
             this.TitlePanel.Movable = true;
             this.TitlePanel.Name = "sysPanel_Title";
-            this.TitlePanel.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.TitlePanel.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderLineColor.Default;
             this.TitlePanel.Size = new System.Drawing.Size(513, 21);
             this.TitlePanel.TabIndex = 0;
             // 
@@ -423,7 +423,7 @@ namespace AlertDialogs2
             this.BottomPanel.Margin = new System.Windows.Forms.Padding(0);
             this.BottomPanel.Movable = false;
             this.BottomPanel.Name = "sysPanel_Bottom";
-            this.BottomPanel.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.BottomPanel.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderLineColor.Default;
             this.BottomPanel.Size = new System.Drawing.Size(513, 33);
             this.BottomPanel.TabIndex = 1;
             // 

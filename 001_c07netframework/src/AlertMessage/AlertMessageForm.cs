@@ -369,7 +369,7 @@ namespace AlertMessageDialogs
 			this.sysPanelPictureBox.Margin = new System.Windows.Forms.Padding(0);
 			this.sysPanelPictureBox.Movable = false;
 			this.sysPanelPictureBox.Name = "sysPanelPictureBox";
-			this.sysPanelPictureBox.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+			this.sysPanelPictureBox.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderLineColor.Default;
 			this.sysPanelPictureBox.Size = new System.Drawing.Size(76, 94);
 			this.sysPanelPictureBox.TabIndex = 1;
 			// sysInfoPicture
@@ -393,7 +393,7 @@ namespace AlertMessageDialogs
 			this.TitlePanel.Margin = new System.Windows.Forms.Padding(0);
 			this.TitlePanel.Movable = true;
 			this.TitlePanel.Name = "sysPanel_Title";
-			this.TitlePanel.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+			this.TitlePanel.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderLineColor.Default;
 			this.TitlePanel.Size = new System.Drawing.Size(513, 21);
 			this.TitlePanel.TabIndex = 0;
 			// pictureBox1
@@ -430,7 +430,7 @@ namespace AlertMessageDialogs
 			this.BottomPanel.Margin = new System.Windows.Forms.Padding(0);
 			this.BottomPanel.Movable = false;
 			this.BottomPanel.Name = "sysPanel_Bottom";
-			this.BottomPanel.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+			this.BottomPanel.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderLineColor.Default;
 			this.BottomPanel.Size = new System.Drawing.Size(513, 31);
 			this.BottomPanel.TabIndex = 1;
 			// sysButtonOK
@@ -480,7 +480,7 @@ namespace AlertMessageDialogs
 			this.sysPanelAlertBody.Margin = new System.Windows.Forms.Padding(0);
 			this.sysPanelAlertBody.Movable = false;
 			this.sysPanelAlertBody.Name = "sysPanelAlertBody";
-			this.sysPanelAlertBody.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+			this.sysPanelAlertBody.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderLineColor.Default;
 			this.sysPanelAlertBody.Size = new System.Drawing.Size(437, 94);
 			this.sysPanelAlertBody.TabIndex = 2;
 			// lnklblPath

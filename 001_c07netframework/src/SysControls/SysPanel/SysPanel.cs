@@ -14,7 +14,7 @@ namespace GalneVan.Tools.SysPanel
         /// <summary>
         ///  Represents the set of possible border line color
         /// </summary>
-        public enum MyEnum
+        public enum BorderLineColor
         {
             ///<summary>
             /// Default
@@ -46,12 +46,12 @@ namespace GalneVan.Tools.SysPanel
         /// PanelBorderColor
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private MyEnum m_enmPanelBorderColor = 0;
+        private BorderLineColor m_enmPanelBorderColor = 0;
 
         /// <summary>
         /// Gets or sets the PanelBorderColor value.
         /// </summary>
-        public MyEnum PanelBorderColor
+        public BorderLineColor PanelBorderColor
         {
             get { return m_enmPanelBorderColor; }
             set { m_enmPanelBorderColor = value; }

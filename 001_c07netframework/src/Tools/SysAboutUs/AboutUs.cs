@@ -325,7 +325,7 @@ namespace GalneVan.Tools.SysAboutUs
             this.TitlePanel.Margin = new Padding(0);
             this.TitlePanel.Movable = true;
             this.TitlePanel.Name = "sysPanel_Title";
-            this.TitlePanel.PanelBorderColor =  SysPanel.MyEnum.Default;
+            this.TitlePanel.PanelBorderColor =  SysPanel.BorderLineColor.Default;
             this.TitlePanel.Size = new Size(626, 25);
             this.TitlePanel.TabIndex = 0;
             this.TitleIcon.Anchor = AnchorStyles.None;
@@ -356,7 +356,7 @@ namespace GalneVan.Tools.SysAboutUs
             this.BottomPanel.Margin = new Padding(0);
             this.BottomPanel.Movable = false;
             this.BottomPanel.Name = "sysPanel_Bottom";
-            this.BottomPanel.PanelBorderColor =  SysPanel.MyEnum.Default;
+            this.BottomPanel.PanelBorderColor =  SysPanel.BorderLineColor.Default;
             this.BottomPanel.Size = new Size(626, 30);
             this.BottomPanel.TabIndex = 1;
             this.OkButton.FlatStyle = FlatStyle.Flat;
@@ -390,7 +390,7 @@ namespace GalneVan.Tools.SysAboutUs
             this.FolderPanel.Margin = new Padding(0);
             this.FolderPanel.Movable = false;
             this.FolderPanel.Name = "sysPanel_Folder";
-            this.FolderPanel.PanelBorderColor =  SysPanel.MyEnum.Default;
+            this.FolderPanel.PanelBorderColor =  SysPanel.BorderLineColor.Default;
             this.FolderPanel.Size = new Size(626, 87);
             this.FolderPanel.TabIndex = 1;
             this.BannerPicture.BackColor = Color.FromArgb(228, 237, 254);
@@ -425,7 +425,7 @@ namespace GalneVan.Tools.SysAboutUs
             this.InfoPanel.Margin = new Padding(0);
             this.InfoPanel.Movable = false;
             this.InfoPanel.Name = "sysPanel_ItemCount";
-            this.InfoPanel.PanelBorderColor =  SysPanel.MyEnum.Default;
+            this.InfoPanel.PanelBorderColor =  SysPanel.BorderLineColor.Default;
             this.InfoPanel.Size = new Size(626, 260);
             this.InfoPanel.TabIndex = 2;
             this.PrinoVexLink.AutoSize = true;

@@ -1587,7 +1587,7 @@ namespace GalneVan.Tools.SysPrerequesite
             this.sysPanel_Title.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanel_Title.Movable = true;
             this.sysPanel_Title.Name = "sysPanel_Title";
-            this.sysPanel_Title.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanel_Title.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderLineColor.Default;
             this.sysPanel_Title.Size = new System.Drawing.Size(617, 25);
             this.sysPanel_Title.TabIndex = 0;
             // 
@@ -1626,7 +1626,7 @@ namespace GalneVan.Tools.SysPrerequesite
             this.sysParent.Margin = new System.Windows.Forms.Padding(0);
             this.sysParent.Movable = false;
             this.sysParent.Name = "sysParent";
-            this.sysParent.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysParent.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderLineColor.Default;
             this.sysParent.Size = new System.Drawing.Size(617, 117);
             this.sysParent.TabIndex = 4;
             // 
@@ -1644,7 +1644,7 @@ namespace GalneVan.Tools.SysPrerequesite
             this.sysActionPanel.Margin = new System.Windows.Forms.Padding(0);
             this.sysActionPanel.Movable = false;
             this.sysActionPanel.Name = "sysActionPanel";
-            this.sysActionPanel.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysActionPanel.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderLineColor.Default;
             this.sysActionPanel.Size = new System.Drawing.Size(618, 94);
             this.sysActionPanel.TabIndex = 12;
             // 
@@ -1742,7 +1742,7 @@ namespace GalneVan.Tools.SysPrerequesite
             this.sysPanel_Bottom.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanel_Bottom.Movable = false;
             this.sysPanel_Bottom.Name = "sysPanel_Bottom";
-            this.sysPanel_Bottom.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanel_Bottom.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderLineColor.Default;
             this.sysPanel_Bottom.Size = new System.Drawing.Size(617, 30);
             this.sysPanel_Bottom.TabIndex = 1;
             // 
