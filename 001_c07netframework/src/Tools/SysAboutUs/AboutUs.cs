@@ -52,11 +52,11 @@ namespace GalneVan.Tools.SysAboutUs
         {
             try
             {
-                Process process1 = new Process();
-                process1.StartInfo.FileName = "iexplore";
-                process1.StartInfo.Arguments = this.ProductWebsiteLink.Text;
-                process1.Start();
-                process1.Dispose();
+                Process process = new Process();
+                process.StartInfo.FileName = "iexplore";
+                process.StartInfo.Arguments = this.ProductWebsiteLink.Text;
+                process.Start();
+                process.Dispose();
             }
             catch (Exception)
             {
@@ -64,9 +64,9 @@ namespace GalneVan.Tools.SysAboutUs
                 {
                     Process.Start(this.ProductWebsiteLink.Text);
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    SysUtil.ShowAlert("RedirectError", exception1.Message + exception1.StackTrace);
+                    SysUtil.ShowAlert("RedirectError", exception.Message + exception.StackTrace);
                 }
             }
         }
@@ -76,11 +76,11 @@ namespace GalneVan.Tools.SysAboutUs
         {
             try
             {
-                Process process1 = new Process();
-                process1.StartInfo.FileName = "iexplore";
-                process1.StartInfo.Arguments = this.SupportLink.Text;
-                process1.Start();
-                process1.Dispose();
+                Process process = new Process();
+                process.StartInfo.FileName = "iexplore";
+                process.StartInfo.Arguments = this.SupportLink.Text;
+                process.Start();
+                process.Dispose();
             }
             catch (Exception)
             {
@@ -88,9 +88,9 @@ namespace GalneVan.Tools.SysAboutUs
                 {
                     Process.Start(this.SupportLink.Text);
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    SysUtil.ShowAlert("RedirectError", exception1.Message + exception1.StackTrace);
+                    SysUtil.ShowAlert("RedirectError", exception.Message + exception.StackTrace);
                 }
             }
         }
@@ -100,11 +100,11 @@ namespace GalneVan.Tools.SysAboutUs
         {
             try
             {
-                Process process1 = new Process();
-                process1.StartInfo.FileName = "iexplore";
-                process1.StartInfo.Arguments = this.BlogLink.Text;
-                process1.Start();
-                process1.Dispose();
+                Process process = new Process();
+                process.StartInfo.FileName = "iexplore";
+                process.StartInfo.Arguments = this.BlogLink.Text;
+                process.Start();
+                process.Dispose();
             }
             catch (Exception)
             {
@@ -112,9 +112,9 @@ namespace GalneVan.Tools.SysAboutUs
                 {
                     Process.Start(this.BlogLink.Text);
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    SysUtil.ShowAlert("RedirectError", exception1.Message + exception1.StackTrace);
+                    SysUtil.ShowAlert("RedirectError", exception.Message + exception.StackTrace);
                 }
             }
         }
@@ -124,11 +124,11 @@ namespace GalneVan.Tools.SysAboutUs
         {
             try
             {
-                Process process1 = new Process();
-                process1.StartInfo.FileName = "iexplore";
-                process1.StartInfo.Arguments = this.FaqLink.Text;
-                process1.Start();
-                process1.Dispose();
+                Process process = new Process();
+                process.StartInfo.FileName = "iexplore";
+                process.StartInfo.Arguments = this.FaqLink.Text;
+                process.Start();
+                process.Dispose();
             }
             catch (Exception)
             {
@@ -136,9 +136,9 @@ namespace GalneVan.Tools.SysAboutUs
                 {
                     Process.Start(this.FaqLink.Text);
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    SysUtil.ShowAlert("RedirectError", exception1.Message + exception1.StackTrace);
+                    SysUtil.ShowAlert("RedirectError", exception.Message + exception.StackTrace);
                 }
             }
         }
@@ -148,11 +148,11 @@ namespace GalneVan.Tools.SysAboutUs
         {
             try
             {
-                Process process1 = new Process();
-                process1.StartInfo.FileName = "iexplore";
-                process1.StartInfo.Arguments = this.KnowledgeBaseLink.Text;
-                process1.Start();
-                process1.Dispose();
+                Process process = new Process();
+                process.StartInfo.FileName = "iexplore";
+                process.StartInfo.Arguments = this.KnowledgeBaseLink.Text;
+                process.Start();
+                process.Dispose();
             }
             catch (Exception)
             {
@@ -160,9 +160,9 @@ namespace GalneVan.Tools.SysAboutUs
                 {
                     Process.Start(this.KnowledgeBaseLink.Text);
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    SysUtil.ShowAlert("RedirectError", exception1.Message + exception1.StackTrace);
+                    SysUtil.ShowAlert("RedirectError", exception.Message + exception.StackTrace);
                 }
             }
         }
@@ -172,11 +172,11 @@ namespace GalneVan.Tools.SysAboutUs
         {
             try
             {
-                Process process1 = new Process();
-                process1.StartInfo.FileName = "iexplore";
-                process1.StartInfo.Arguments = this.CompanyLink.Text;
-                process1.Start();
-                process1.Dispose();
+                Process process = new Process();
+                process.StartInfo.FileName = "iexplore";
+                process.StartInfo.Arguments = this.CompanyLink.Text;
+                process.Start();
+                process.Dispose();
             }
             catch (Exception)
             {
@@ -184,9 +184,9 @@ namespace GalneVan.Tools.SysAboutUs
                 {
                     Process.Start(this.CompanyLink.Text);
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    SysUtil.ShowAlert("RedirectError", exception1.Message + exception1.StackTrace);
+                    SysUtil.ShowAlert("RedirectError", exception.Message + exception.StackTrace);
                 }
             }
         }
@@ -196,11 +196,11 @@ namespace GalneVan.Tools.SysAboutUs
         {
             try
             {
-                Process process1 = new Process();
-                process1.StartInfo.FileName = "iexplore";
-                process1.StartInfo.Arguments = this.PrinoVexLink.Text;
-                process1.Start();
-                process1.Dispose();
+                Process process = new Process();
+                process.StartInfo.FileName = "iexplore";
+                process.StartInfo.Arguments = this.PrinoVexLink.Text;
+                process.Start();
+                process.Dispose();
             }
             catch (Exception)
             {
@@ -208,9 +208,9 @@ namespace GalneVan.Tools.SysAboutUs
                 {
                     Process.Start(this.PrinoVexLink.Text);
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    SysUtil.ShowAlert("RedirectError", exception1.Message + exception1.StackTrace);
+                    SysUtil.ShowAlert("RedirectError", exception.Message + exception.StackTrace);
                 }
             }
         }
@@ -246,9 +246,9 @@ namespace GalneVan.Tools.SysAboutUs
                 if (!string.IsNullOrEmpty(p_objParams.Resource_PrinoVexTicket)) this.TicketLabel.Text = p_objParams.Resource_PrinoVexTicket;
                 if (!string.IsNullOrEmpty(p_objParams.Resource_PrinoVexWarning)) this.WarningLabel.Text = p_objParams.Resource_PrinoVexWarning;
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                SysUtil.ShowAlert("SetFields", exception1.Message + exception1.StackTrace);
+                SysUtil.ShowAlert("SetFields", exception.Message + exception.StackTrace);
             }
         }
 
@@ -335,7 +335,7 @@ namespace GalneVan.Tools.SysAboutUs
             this.TitleIcon.Margin = new Padding(0);
             this.TitleIcon.Name = "pictureBox1";
             this.TitleIcon.Size = new Size(15, 15);
-            this.TitleIcon.TabIndex = 0x45;
+            this.TitleIcon.TabIndex = 69;
             this.TitleIcon.TabStop = false;
             this.TitleLabel.AutoSize = true;
             this.TitleLabel.BackColor = Color.Transparent;
@@ -344,7 +344,7 @@ namespace GalneVan.Tools.SysAboutUs
             this.TitleLabel.Location = new Point(20, 5);
             this.TitleLabel.Movable = true;
             this.TitleLabel.Name = "sysLabel_Title";
-            this.TitleLabel.Size = new Size(0x3a, 15);
+            this.TitleLabel.Size = new Size(58, 15);
             this.TitleLabel.TabIndex = 0;
             this.TitleLabel.Text = "About Us";
             this.BottomPanel.BackgroundImage = (Image) resources.GetObject("sysPanel_Bottom.BackgroundImage");
@@ -352,7 +352,7 @@ namespace GalneVan.Tools.SysAboutUs
             this.BottomPanel.Dock = DockStyle.Fill;
             this.BottomPanel.DoubleBuffer = false;
             this.BottomPanel.IsCurledEdge = false;
-            this.BottomPanel.Location = new Point(0, 0x174);
+            this.BottomPanel.Location = new Point(0, 372);
             this.BottomPanel.Margin = new Padding(0);
             this.BottomPanel.Movable = false;
             this.BottomPanel.Name = "sysPanel_Bottom";
@@ -361,9 +361,9 @@ namespace GalneVan.Tools.SysAboutUs
             this.BottomPanel.TabIndex = 1;
             this.OkButton.FlatStyle = FlatStyle.Flat;
             this.OkButton.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.OkButton.Location = new Point(0x21a, 3);
+            this.OkButton.Location = new Point(538, 3);
             this.OkButton.Name = "sysButton_Ok";
-            this.OkButton.Size = new Size(0x4b, 0x17);
+            this.OkButton.Size = new Size(75, 23);
             this.OkButton.TabIndex = 0;
             this.OkButton.Text = "OK";
             this.OkButton.UseVisualStyleBackColor = true;
@@ -373,14 +373,14 @@ namespace GalneVan.Tools.SysAboutUs
             this.BodyTableLayout.Controls.Add(this.FolderPanel, 0, 0);
             this.BodyTableLayout.Controls.Add(this.InfoPanel, 0, 1);
             this.BodyTableLayout.Dock = DockStyle.Fill;
-            this.BodyTableLayout.Location = new Point(0, 0x19);
+            this.BodyTableLayout.Location = new Point(0, 25);
             this.BodyTableLayout.Margin = new Padding(0);
             this.BodyTableLayout.Name = "sysTableLayoutPanel_Body";
             this.BodyTableLayout.RowCount = 2;
             this.BodyTableLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25.07205f));
             this.BodyTableLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 74.92796f));
             this.BodyTableLayout.RowStyles.Add(new RowStyle(SizeType.Absolute, 20f));
-            this.BodyTableLayout.Size = new Size(626, 0x15b);
+            this.BodyTableLayout.Size = new Size(626, 347);
             this.BodyTableLayout.TabIndex = 2;
             this.FolderPanel.Controls.Add(this.BannerPicture);
             this.FolderPanel.Dock = DockStyle.Fill;
@@ -421,7 +421,7 @@ namespace GalneVan.Tools.SysAboutUs
             this.InfoPanel.Dock = DockStyle.Fill;
             this.InfoPanel.DoubleBuffer = false;
             this.InfoPanel.IsCurledEdge = false;
-            this.InfoPanel.Location = new Point(0, 0x57);
+            this.InfoPanel.Location = new Point(0, 87);
             this.InfoPanel.Margin = new Padding(0);
             this.InfoPanel.Movable = false;
             this.InfoPanel.Name = "sysPanel_ItemCount";
@@ -433,7 +433,7 @@ namespace GalneVan.Tools.SysAboutUs
             this.PrinoVexLink.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.PrinoVexLink.Location = new Point(4, 218);
             this.PrinoVexLink.Name = "PrinoVexLinkLabel";
-            this.PrinoVexLink.Size = new Size(0xbb, 13);
+            this.PrinoVexLink.Size = new Size(187, 13);
             this.PrinoVexLink.TabIndex = 32;
             this.PrinoVexLink.TabStop = true;
             this.PrinoVexLink.Text = "http://www.vendor.example/";
@@ -443,8 +443,8 @@ namespace GalneVan.Tools.SysAboutUs
             this.CompanyLink.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.CompanyLink.Location = new Point(4, 235);
             this.CompanyLink.Name = "CompanyLinkLabel";
-            this.CompanyLink.Size = new Size(0xb5, 13);
-            this.CompanyLink.TabIndex = 0x1f;
+            this.CompanyLink.Size = new Size(181, 13);
+            this.CompanyLink.TabIndex = 31;
             this.CompanyLink.TabStop = true;
             this.CompanyLink.Text = "http://www.partner.example/";
             this.CompanyLink.Visible = false;
@@ -454,7 +454,7 @@ namespace GalneVan.Tools.SysAboutUs
             this.KnowledgeBaseLink.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.KnowledgeBaseLink.Location = new Point(189, 119);
             this.KnowledgeBaseLink.Name = "PrinoVexKBLinkLabel";
-            this.KnowledgeBaseLink.Size = new Size(0x122, 13);
+            this.KnowledgeBaseLink.Size = new Size(290, 13);
             this.KnowledgeBaseLink.TabIndex = 30;
             this.KnowledgeBaseLink.TabStop = true;
             this.KnowledgeBaseLink.Text = "http://www.support.vendor.example/helpdesk/";
@@ -462,18 +462,18 @@ namespace GalneVan.Tools.SysAboutUs
             this.TicketLabel.AutoSize = true;
             this.TicketLabel.BackColor = Color.Transparent;
             this.TicketLabel.Font = new Font("Verdana", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.TicketLabel.Location = new Point(4, 0x77);
+            this.TicketLabel.Location = new Point(4, 119);
             this.TicketLabel.Name = "lblTicket";
             this.TicketLabel.Size = new Size(100, 13);
-            this.TicketLabel.TabIndex = 0x1d;
+            this.TicketLabel.TabIndex = 29;
             this.TicketLabel.Text = "Submit Ticket:";
             this.FaqLink.AutoSize = true;
             this.FaqLink.BackColor = Color.Transparent;
             this.FaqLink.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.FaqLink.Location = new Point(189, 97);
             this.FaqLink.Name = "lbl_sysToolFAQ";
-            this.FaqLink.Size = new Size(0xc6, 13);
-            this.FaqLink.TabIndex = 0x1c;
+            this.FaqLink.Size = new Size(198, 13);
+            this.FaqLink.TabIndex = 28;
             this.FaqLink.TabStop = true;
             this.FaqLink.Text = "http://support.vendor.example";
             this.FaqLink.LinkClicked += new LinkLabelLinkClickedEventHandler(this.FaqLink_LinkClicked);
@@ -482,16 +482,16 @@ namespace GalneVan.Tools.SysAboutUs
             this.FaqsLabel.Font = new Font("Verdana", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.FaqsLabel.Location = new Point(4, 97);
             this.FaqsLabel.Name = "lblSysFAQs";
-            this.FaqsLabel.Size = new Size(0xa9, 13);
-            this.FaqsLabel.TabIndex = 0x1b;
+            this.FaqsLabel.Size = new Size(169, 13);
+            this.FaqsLabel.TabIndex = 27;
             this.FaqsLabel.Text = "PrinoVex Software FAQS:";
             this.BlogLink.AutoSize = true;
             this.BlogLink.BackColor = Color.Transparent;
             this.BlogLink.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.BlogLink.Location = new Point(189, 72);
             this.BlogLink.Name = "lbl_sysToolBlog";
-            this.BlogLink.Size = new Size(0xb8, 13);
-            this.BlogLink.TabIndex = 0x1a;
+            this.BlogLink.Size = new Size(184, 13);
+            this.BlogLink.TabIndex = 26;
             this.BlogLink.TabStop = true;
             this.BlogLink.Text = "http://blog.vendor.example/";
             this.BlogLink.LinkClicked += new LinkLabelLinkClickedEventHandler(this.BlogLink_LinkClicked);
@@ -501,25 +501,25 @@ namespace GalneVan.Tools.SysAboutUs
             this.BlogLabel.Location = new Point(4, 72);
             this.BlogLabel.Name = "lblSysBlog";
             this.BlogLabel.Size = new Size(163, 13);
-            this.BlogLabel.TabIndex = 0x19;
+            this.BlogLabel.TabIndex = 25;
             this.BlogLabel.Text = "PrinoVex Software Blog:";
             this.SupportLink.AutoSize = true;
             this.SupportLink.BackColor = Color.Transparent;
             this.SupportLink.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.SupportLink.Location = new Point(190, 0x2f);
+            this.SupportLink.Location = new Point(190, 47);
             this.SupportLink.Name = "supportLink";
-            this.SupportLink.Size = new Size(0xcf, 13);
-            this.SupportLink.TabIndex = 0x18;
+            this.SupportLink.Size = new Size(207, 13);
+            this.SupportLink.TabIndex = 24;
             this.SupportLink.TabStop = true;
             this.SupportLink.Text = "mailto:support@vendor.example";
             this.SupportLink.LinkClicked += new LinkLabelLinkClickedEventHandler(this.SupportLink_LinkClicked);
             this.ContactSupportLabel.AutoSize = true;
             this.ContactSupportLabel.BackColor = Color.Transparent;
             this.ContactSupportLabel.Font = new Font("Verdana", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.ContactSupportLabel.Location = new Point(4, 0x2e);
+            this.ContactSupportLabel.Location = new Point(4, 46);
             this.ContactSupportLabel.Name = "lblContactSupport";
-            this.ContactSupportLabel.Size = new Size(0x73, 13);
-            this.ContactSupportLabel.TabIndex = 0x17;
+            this.ContactSupportLabel.Size = new Size(115, 13);
+            this.ContactSupportLabel.TabIndex = 23;
             this.ContactSupportLabel.Text = "Contact Support:";
             this.ProductWebsiteLink.AutoSize = true;
             this.ProductWebsiteLink.BackColor = Color.Transparent;
@@ -534,18 +534,18 @@ namespace GalneVan.Tools.SysAboutUs
             this.WarningLabel.AutoSize = true;
             this.WarningLabel.BackColor = Color.Transparent;
             this.WarningLabel.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.WarningLabel.Location = new Point(11, 0x97);
+            this.WarningLabel.Location = new Point(11, 151);
             this.WarningLabel.Name = "lblWarning";
-            this.WarningLabel.Size = new Size(0x257, 0x27);
-            this.WarningLabel.TabIndex = 0x15;
+            this.WarningLabel.Size = new Size(599, 39);
+            this.WarningLabel.TabIndex = 21;
             this.WarningLabel.Text = resources.GetString("lblWarning.Text");
             this.CopyrightLabel.AutoSize = true;
             this.CopyrightLabel.BackColor = Color.Transparent;
             this.CopyrightLabel.Font = new Font("Verdana", 8.25f, FontStyle.Italic, GraphicsUnit.Point, 0);
             this.CopyrightLabel.ForeColor = Color.DarkBlue;
-            this.CopyrightLabel.Location = new Point(4, 0xca);
+            this.CopyrightLabel.Location = new Point(4, 202);
             this.CopyrightLabel.Name = "lblCompanyCopyRight";
-            this.CopyrightLabel.Size = new Size(0x127, 13);
+            this.CopyrightLabel.Size = new Size(295, 13);
             this.CopyrightLabel.TabIndex = 20;
             this.CopyrightLabel.Text = DateTime.Now.Year.ToString() + " © Copyright  PrinoVex Software Pvt.Ltd.";
             this.ProductVersionLabel.AutoSize = true;
@@ -554,19 +554,19 @@ namespace GalneVan.Tools.SysAboutUs
             this.ProductVersionLabel.Location = new Point(4, 29);
             this.ProductVersionLabel.Name = "ProductVersion";
             this.ProductVersionLabel.Size = new Size(54, 13);
-            this.ProductVersionLabel.TabIndex = 0x13;
+            this.ProductVersionLabel.TabIndex = 19;
             this.ProductVersionLabel.Text = "v2.0.0.0";
             this.ProductNameLabel.AutoSize = true;
             this.ProductNameLabel.BackColor = Color.Transparent;
             this.ProductNameLabel.Font = new Font("Verdana", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.ProductNameLabel.Location = new Point(4, 9);
             this.ProductNameLabel.Name = "ProductName";
-            this.ProductNameLabel.Size = new Size(0xd9, 0x10);
-            this.ProductNameLabel.TabIndex = 0x12;
+            this.ProductNameLabel.Size = new Size(217, 16);
+            this.ProductNameLabel.TabIndex = 18;
             this.ProductNameLabel.Text = "PrinoVex Hard Disk Recovery";
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(0x272, 0x192);
+            this.ClientSize = new Size(626, 402);
             this.ControlBox = false;
             base.Controls.Add(this.MainTableLayout);
             this.Font = new Font("Segoe UI", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);

@@ -14,8 +14,8 @@ namespace GalneVan.Widgets.SysAboutUs
         #region User and Component Object Initialization
         private System.ComponentModel.IContainer components = null;
 
-        private Panel DownPanelX1;
-        private PictureBox picBoxX1;
+        private Panel bottomPanel;
+        private PictureBox logoPictureBox;
         internal Label productNameLabel;
         internal Label productVersionLabel;
         internal Label copyrightLabel;
@@ -65,14 +65,14 @@ namespace GalneVan.Widgets.SysAboutUs
         /// the contents of this method with the code editor. 
         /// </summary> 
         /// 
-        #region private void _InitializeComponent()
-        private void _InitializeComponent()
+        #region private void InitializeComponent()
+        private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             var resources = new ComponentResourceManager(typeof(PrinoVex_SysAboutUs));
-            this.DownPanelX1 = new System.Windows.Forms.Panel();
+            this.bottomPanel = new System.Windows.Forms.Panel();
             this.btnOK = new System.Windows.Forms.Button();
-            this.picBoxX1 = new System.Windows.Forms.PictureBox();
+            this.logoPictureBox = new System.Windows.Forms.PictureBox();
             this.productNameLabel = new System.Windows.Forms.Label();
             this.productVersionLabel = new System.Windows.Forms.Label();
             this.copyrightLabel = new System.Windows.Forms.Label();
@@ -90,23 +90,23 @@ namespace GalneVan.Widgets.SysAboutUs
             this.prinoVexLink = new System.Windows.Forms.LinkLabel();
             this.stylesSheetManager1 = new Sb.Windows.Forms.StylesSheet.StylesSheetManager(this.components);
             this.blogLink = new System.Windows.Forms.LinkLabel();
-            this.DownPanelX1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.picBoxX1)).BeginInit();
+            this.bottomPanel.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.logoPictureBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.stylesSheetManager1)).BeginInit();
             this.SuspendLayout();
             // 
             // panel1
             // 
-            this.DownPanelX1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.DownPanelX1.Controls.Add(this.btnOK);
-            this.DownPanelX1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.DownPanelX1.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.DownPanelX1.Location = new System.Drawing.Point(0, 366);
-            this.DownPanelX1.Margin = new System.Windows.Forms.Padding(0);
-            this.DownPanelX1.Name = "panel1";
-            this.DownPanelX1.Size = new System.Drawing.Size(625, 48);
-            this.stylesSheetManager1.SetStyle(this.DownPanelX1, "");
-            this.DownPanelX1.TabIndex = 0;
+            this.bottomPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.bottomPanel.Controls.Add(this.btnOK);
+            this.bottomPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.bottomPanel.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.bottomPanel.Location = new System.Drawing.Point(0, 366);
+            this.bottomPanel.Margin = new System.Windows.Forms.Padding(0);
+            this.bottomPanel.Name = "panel1";
+            this.bottomPanel.Size = new System.Drawing.Size(625, 48);
+            this.stylesSheetManager1.SetStyle(this.bottomPanel, "");
+            this.bottomPanel.TabIndex = 0;
             // 
             // btnOK
             // 
@@ -124,13 +124,13 @@ namespace GalneVan.Widgets.SysAboutUs
             // 
             // pictureBox1
             // 
-            this.picBoxX1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.picBoxX1.Location = new System.Drawing.Point(0, 0);
-            this.picBoxX1.Name = "pictureBox1";
-            this.picBoxX1.Size = new System.Drawing.Size(625, 96);
-            this.stylesSheetManager1.SetStyle(this.picBoxX1, "");
-            this.picBoxX1.TabIndex = 1;
-            this.picBoxX1.TabStop = false;
+            this.logoPictureBox.Dock = System.Windows.Forms.DockStyle.Top;
+            this.logoPictureBox.Location = new System.Drawing.Point(0, 0);
+            this.logoPictureBox.Name = "pictureBox1";
+            this.logoPictureBox.Size = new System.Drawing.Size(625, 96);
+            this.stylesSheetManager1.SetStyle(this.logoPictureBox, "");
+            this.logoPictureBox.TabIndex = 1;
+            this.logoPictureBox.TabStop = false;
             // 
             // productNameLabel
             // 
@@ -362,8 +362,8 @@ namespace GalneVan.Widgets.SysAboutUs
             this.Controls.Add(this.copyrightLabel);
             this.Controls.Add(this.productVersionLabel);
             this.Controls.Add(this.productNameLabel);
-            this.Controls.Add(this.picBoxX1);
-            this.Controls.Add(this.DownPanelX1);
+            this.Controls.Add(this.logoPictureBox);
+            this.Controls.Add(this.bottomPanel);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -371,8 +371,8 @@ namespace GalneVan.Widgets.SysAboutUs
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.stylesSheetManager1.SetStyle(this, "");
             this.Text = "About Us";
-            this.DownPanelX1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.picBoxX1)).EndInit();
+            this.bottomPanel.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.logoPictureBox)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.stylesSheetManager1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -25,7 +25,7 @@ namespace GalneVan.Widgets.SysAboutUs
         internal PrinoVex_SysAboutUs()
         {
             this.mAsm = null;
-            _InitializeComponent();
+            InitializeComponent();
             //call the propagation methods
             if (TryLoadSatelliteAssembly() == true)
             {
@@ -48,15 +48,15 @@ namespace GalneVan.Widgets.SysAboutUs
             {
                 //load the image from satellite assembly & set the picturebox control
                 objbmp = loadsatelliteimage("SatelliteAssembly.SYSLOGO.gif");
-                if (objbmp != null) this.picBoxX1.Image = (Image)objbmp;
+                if (objbmp != null) this.logoPictureBox.Image = objbmp;
 
                 //load the image from satellite assembly & set the panel controlimage
                 objbmp = loadsatelliteimage("SatelliteAssembly.BACKIMAGEDARKBLUE.JPG");
-                if (objbmp != null) this.DownPanelX1.BackgroundImage = (Image)objbmp;
+                if (objbmp != null) this.bottomPanel.BackgroundImage = objbmp;
 
                 //load the image from satellite assembly & set the form background image
                 objbmp = loadsatelliteimage("SatelliteAssembly.BACKIMAGELIGHTBLUE.JPG");
-                if (objbmp != null) this.BackgroundImage = (Image)objbmp;
+                if (objbmp != null) this.BackgroundImage = objbmp;
             }
             catch (Exception)
             {
@@ -129,11 +129,11 @@ namespace GalneVan.Widgets.SysAboutUs
         {
             try
             {
-                System.Diagnostics.Process VariableInitializeprocess = new System.Diagnostics.Process();
-                VariableInitializeprocess.StartInfo.FileName = "iexplore";
-                VariableInitializeprocess.StartInfo.Arguments = this.supportLink.Text;
-                VariableInitializeprocess.Start();
-                VariableInitializeprocess.Dispose();
+                System.Diagnostics.Process process = new System.Diagnostics.Process();
+                process.StartInfo.FileName = "iexplore";
+                process.StartInfo.Arguments = this.supportLink.Text;
+                process.Start();
+                process.Dispose();
             }
             catch (Exception)
             {
@@ -145,11 +145,11 @@ namespace GalneVan.Widgets.SysAboutUs
         {
             try
             {
-                System.Diagnostics.Process VariableInitializeprocess = new System.Diagnostics.Process();
-                VariableInitializeprocess.StartInfo.FileName = "iexplore";
-                VariableInitializeprocess.StartInfo.Arguments = this.blogLink.Text;
-                VariableInitializeprocess.Start();
-                VariableInitializeprocess.Dispose();
+                System.Diagnostics.Process process = new System.Diagnostics.Process();
+                process.StartInfo.FileName = "iexplore";
+                process.StartInfo.Arguments = this.blogLink.Text;
+                process.Start();
+                process.Dispose();
             }
             catch (Exception)
             {
@@ -160,11 +160,11 @@ namespace GalneVan.Widgets.SysAboutUs
         {
             try
             {
-                System.Diagnostics.Process VariableInitializeprocess = new System.Diagnostics.Process();
-                VariableInitializeprocess.StartInfo.FileName = "iexplore";
-                VariableInitializeprocess.StartInfo.Arguments = this.faqLink.Text;
-                VariableInitializeprocess.Start();
-                VariableInitializeprocess.Dispose();
+                System.Diagnostics.Process process = new System.Diagnostics.Process();
+                process.StartInfo.FileName = "iexplore";
+                process.StartInfo.Arguments = this.faqLink.Text;
+                process.Start();
+                process.Dispose();
             }
             catch (Exception)
             {
@@ -176,11 +176,11 @@ namespace GalneVan.Widgets.SysAboutUs
         {
             try
             {
-                System.Diagnostics.Process VariableInitializeprocess = new System.Diagnostics.Process();
-                VariableInitializeprocess.StartInfo.FileName = "iexplore";
-                VariableInitializeprocess.StartInfo.Arguments = this.productWebsiteLink.Text;
-                VariableInitializeprocess.Start();
-                VariableInitializeprocess.Dispose();
+                System.Diagnostics.Process process = new System.Diagnostics.Process();
+                process.StartInfo.FileName = "iexplore";
+                process.StartInfo.Arguments = this.productWebsiteLink.Text;
+                process.Start();
+                process.Dispose();
             }
             catch (Exception)
             {
@@ -192,11 +192,11 @@ namespace GalneVan.Widgets.SysAboutUs
         {
             try
             {
-                System.Diagnostics.Process VariableInitializeprocess = new System.Diagnostics.Process();
-                VariableInitializeprocess.StartInfo.FileName = "iexplore";
-                VariableInitializeprocess.StartInfo.Arguments = this.companyLink.Text;
-                VariableInitializeprocess.Start();
-                VariableInitializeprocess.Dispose();
+                System.Diagnostics.Process process = new System.Diagnostics.Process();
+                process.StartInfo.FileName = "iexplore";
+                process.StartInfo.Arguments = this.companyLink.Text;
+                process.Start();
+                process.Dispose();
             }
             catch (Exception)
             {
@@ -207,11 +207,11 @@ namespace GalneVan.Widgets.SysAboutUs
         {
             try
             {
-                System.Diagnostics.Process VariableInitializeprocess = new System.Diagnostics.Process();
-                VariableInitializeprocess.StartInfo.FileName = "iexplore";
-                VariableInitializeprocess.StartInfo.Arguments = this.prinoVexLink.Text;
-                VariableInitializeprocess.Start();
-                VariableInitializeprocess.Dispose();
+                System.Diagnostics.Process process = new System.Diagnostics.Process();
+                process.StartInfo.FileName = "iexplore";
+                process.StartInfo.Arguments = this.prinoVexLink.Text;
+                process.Start();
+                process.Dispose();
             }
             catch (Exception)
             {
@@ -223,11 +223,11 @@ namespace GalneVan.Widgets.SysAboutUs
         {
             try
             {
-                System.Diagnostics.Process VariableInitializeprocess = new System.Diagnostics.Process();
-                VariableInitializeprocess.StartInfo.FileName = "iexplore";
-                VariableInitializeprocess.StartInfo.Arguments = this.knowledgeBaseLink.Text;
-                VariableInitializeprocess.Start();
-                VariableInitializeprocess.Dispose();
+                System.Diagnostics.Process process = new System.Diagnostics.Process();
+                process.StartInfo.FileName = "iexplore";
+                process.StartInfo.Arguments = this.knowledgeBaseLink.Text;
+                process.Start();
+                process.Dispose();
             }
             catch (Exception)
             {

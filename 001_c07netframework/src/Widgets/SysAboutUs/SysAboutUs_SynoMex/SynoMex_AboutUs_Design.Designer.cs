@@ -39,8 +39,8 @@ namespace GalneVan.Widgets.SysAboutUs.SysAboutUs_SynoMex
         /// the contents of this method with the code editor. 
         /// </summary> 
         /// 
-        #region private void Method_InitializeComponent()
-        private void Method_InitializeComponent()
+        #region private void InitializeComponent()
+        private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             this.stylesSheetManager1 = new StylesSheetManager(this.components);

@@ -12,7 +12,7 @@ namespace GalneVan.Widgets.SysAboutUs.SysAboutUs_SynoMex
         #region New
         public SynoMex_SysAboutUs()
         {
-            Method_InitializeComponent();
+            InitializeComponent();
         }
         #endregion
     }
