@@ -6,17 +6,17 @@ namespace AlertDialogs2
         {
             return sysLabel_Caption.Text;
         }
-        public void SetCaption(string e)
+        public void SetCaption(string value)
         {
-            sysLabel_Caption.Text = e;
+            sysLabel_Caption.Text = value;
         }
         public string GetMessage()
         {
             return sysLabelMessage.Text;
         }
-        public void SetMessage(string e)
+        public void SetMessage(string value)
         {
-            sysLabelMessage.Text = e;
+            sysLabelMessage.Text = value;
         }
     }
 }

@@ -68,18 +68,18 @@ namespace GalneVan.Widgets.SysMessageAlert
 
         internal bool LoadSatelliteAssembly()
         {
-            bool flag = false;
+            bool loaded = false;
             try
             {
                 string startupPath = Application.StartupPath;
                 this.assembly = Assembly.LoadFile(startupPath + @"\SatelliteAssembly.dll");
-                flag = true;
+                loaded = true;
             }
             catch (Exception)
             {
                 throw;
             }
-            return flag;
+            return loaded;
         }
 
         internal void ShowAlert(Choice p_enmAlertType, string p_strProductName, string p_strMesageText, MessageAlertType p_enmMessageType)
@@ -100,9 +100,7 @@ namespace GalneVan.Widgets.SysMessageAlert
 
         internal void SetMessageText(string p_strMesageText)
         {
-            string strMesageText = null;
-
-            strMesageText = p_strMesageText;
+            string strMesageText = p_strMesageText;
 
             if (p_strMesageText.Length > 80)
             {
@@ -203,18 +201,18 @@ namespace GalneVan.Widgets.SysMessageAlert
             this.btnOK.DialogResult = DialogResult.OK;
             this.btnOK.Font = new Font("Verdana", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btnOK.ForeColor = Color.MidnightBlue;
-            this.btnOK.Location = new Point(0xcf, 9);
+            this.btnOK.Location = new Point(207, 9);
             this.btnOK.Name = "btnOK";
-            this.btnOK.Size = new Size(0x4b, 0x17);
+            this.btnOK.Size = new Size(75, 23);
             this.stylesSheetManagerImpl1.SetStyle(this.btnOK, "");
             this.btnOK.TabIndex = 0;
             this.btnOK.Text = "OK";
             this.btnOK.UseVisualStyleBackColor = true;
             this.btnOK.Click += new EventHandler(this.btnOK_Click);
             this.messageLabel.BackColor = Color.Transparent;
-            this.messageLabel.Location = new Point(50, 0x17);
+            this.messageLabel.Location = new Point(50, 23);
             this.messageLabel.Name = "Message";
-            this.messageLabel.Size = new Size(0x1cd, 0x33);
+            this.messageLabel.Size = new Size(461, 51);
             this.stylesSheetManagerImpl1.SetStyle(this.messageLabel, "");
             this.messageLabel.TabIndex = 1;
             this.messageLabel.Text = "label1";
@@ -223,18 +221,18 @@ namespace GalneVan.Widgets.SysMessageAlert
             this.panel1.Controls.Add(this.btnNo);
             this.panel1.Controls.Add(this.btnOK);
             this.panel1.Dock = DockStyle.Bottom;
-            this.panel1.Location = new Point(0, 0x4a);
+            this.panel1.Location = new Point(0, 74);
             this.panel1.Margin = new Padding(0);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new Size(0x1ff, 0x27);
+            this.panel1.Size = new Size(511, 39);
             this.stylesSheetManagerImpl1.SetStyle(this.panel1, "");
             this.panel1.TabIndex = 2;
             this.btnYes.DialogResult = DialogResult.Yes;
             this.btnYes.Font = new Font("Verdana", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btnYes.ForeColor = Color.MidnightBlue;
-            this.btnYes.Location = new Point(0x9d, 9);
+            this.btnYes.Location = new Point(157, 9);
             this.btnYes.Name = "btnYes";
-            this.btnYes.Size = new Size(0x4b, 0x17);
+            this.btnYes.Size = new Size(75, 23);
             this.stylesSheetManagerImpl1.SetStyle(this.btnYes, "");
             this.btnYes.TabIndex = 2;
             this.btnYes.Text = "Yes";
@@ -244,9 +242,9 @@ namespace GalneVan.Widgets.SysMessageAlert
             this.btnNo.DialogResult = DialogResult.No;
             this.btnNo.Font = new Font("Verdana", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btnNo.ForeColor = Color.MidnightBlue;
-            this.btnNo.Location = new Point(0xee, 9);
+            this.btnNo.Location = new Point(238, 9);
             this.btnNo.Name = "btnNo";
-            this.btnNo.Size = new Size(0x4b, 0x17);
+            this.btnNo.Size = new Size(75, 23);
             this.stylesSheetManagerImpl1.SetStyle(this.btnNo, "");
             this.btnNo.TabIndex = 1;
             this.btnNo.Text = "No";
@@ -262,14 +260,14 @@ namespace GalneVan.Widgets.SysMessageAlert
             this.pictureBox_ErrorImg.BackColor = Color.Transparent;
             this.pictureBox_ErrorImg.Location = new Point(12, 9);
             this.pictureBox_ErrorImg.Name = "pictureBox_ErrorImg";
-            this.pictureBox_ErrorImg.Size = new Size(0x20, 0x20);
+            this.pictureBox_ErrorImg.Size = new Size(32, 32);
             this.stylesSheetManagerImpl1.SetStyle(this.pictureBox_ErrorImg, "");
             this.pictureBox_ErrorImg.TabIndex = 3;
             this.pictureBox_ErrorImg.TabStop = false;
             base.AutoScaleDimensions = new SizeF(7f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
             this.BackgroundImageLayout = ImageLayout.Stretch;
-            base.ClientSize = new Size(0x1ff, 0x71);
+            base.ClientSize = new Size(511, 113);
             base.Controls.Add(this.pictureBox_ErrorImg);
             base.Controls.Add(this.panel1);
             base.Controls.Add(this.messageLabel);

@@ -53,8 +53,7 @@ namespace GalneVan.Widgets.SysMessageAlert
         /// </summary> 
         internal void SetMessageText(string message)
         {
-            string text = null;
-            text = message;
+            string text = message;
             if (message.Length > 80)
             {
                 text = message.Substring(0, 79);  // 1st line

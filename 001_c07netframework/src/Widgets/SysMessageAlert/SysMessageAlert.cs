@@ -26,7 +26,7 @@ namespace GalneVan.Widgets.SysMessageAlert
         {
             SysMessageAlert alert = null;
             Type type = null;
-            DialogResult none = DialogResult.None;
+            DialogResult result = DialogResult.None;
             try
             {
                 switch (p_enmBrandOption)
@@ -48,14 +48,14 @@ namespace GalneVan.Widgets.SysMessageAlert
                     alert = (SysMessageAlert)Activator.CreateInstance(type);
                     if (alert != null)
                     {
-                        none = alert.ShowAlertMessage(p_enmAlertType, p_strCaption, p_strMesageText, p_enmMessageType);
+                        result = alert.ShowAlertMessage(p_enmAlertType, p_strCaption, p_strMesageText, p_enmMessageType);
                     }
                 }
             }
             catch (Exception)
             {
             }
-            return none;
+            return result;
         }
 
         private void InitializeComponent()
