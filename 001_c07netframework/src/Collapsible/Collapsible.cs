@@ -21,9 +21,9 @@ namespace Collapsible
             return this.HeaderLabel.Text.Trim();
         }
 
-        public void SetHeaderText(string e)
+        public void SetHeaderText(string value)
         {
-            this.HeaderLabel.Text = e;
+            this.HeaderLabel.Text = value;
         }
 
         [Description("Sets the Body")]
@@ -47,9 +47,9 @@ namespace Collapsible
             return this.expandOffset;
         }
 
-        public void SetExpandOffset(int e)
+        public void SetExpandOffset(int value)
         {
-            this.expandOffset = e;
+            this.expandOffset = value;
         }
 
         public int GetAnimationStep()
@@ -57,9 +57,9 @@ namespace Collapsible
             return this.animationStep;
         }
 
-        public void SetAnimationStep(int e)
+        public void SetAnimationStep(int value)
         {
-            this.animationStep = e;
+            this.animationStep = value;
         }
 
         public Panel GetContent()
@@ -76,12 +76,12 @@ namespace Collapsible
             return result;
         }
 
-        public void SetContent(Panel e)
+        public void SetContent(Panel value)
         {
             try
             {
                 this.ContentPanel.Controls.Clear();
-                this.ContentPanel.Controls.Add(e);
+                this.ContentPanel.Controls.Add(value);
             }
             catch (Exception ex)
             {
@@ -231,14 +231,14 @@ namespace Collapsible
             }
             if (base.Height == this.headerButton.Height)
             {
-                int num = this.headerButton.Height + this.expandOffset;
-                while (base.Height <= num)
+                int expandedHeight = this.headerButton.Height + this.expandOffset;
+                while (base.Height <= expandedHeight)
                 {
                     Application.DoEvents();
                     base.Height += this.animationStep;
                 }
                 this.headerButton.ImageIndex = 0;
-                base.Height = num;
+                base.Height = expandedHeight;
             }
         }
 
@@ -252,8 +252,7 @@ namespace Collapsible
 
         private void CollapsiblePanel_Load(object sender, EventArgs e)
         {
-            int height = this.headerButton.Height;
-            base.Height = this.expandOffset + height;
+            base.Height = this.expandOffset + this.headerButton.Height;
         }
 
         private void ToggleIcon_Click(object sender, EventArgs e)
@@ -271,14 +270,14 @@ namespace Collapsible
             }
             if (base.Height == this.headerButton.Height)
             {
-                int num = this.headerButton.Height + this.expandOffset;
-                while (base.Height <= num)
+                int expandedHeight = this.headerButton.Height + this.expandOffset;
+                while (base.Height <= expandedHeight)
                 {
                     Application.DoEvents();
                     base.Height += this.animationStep;
                 }
                 this.ToggleIcon.Image = this.images.Images[0];
-                base.Height = num;
+                base.Height = expandedHeight;
             }
         }
 

@@ -6,22 +6,22 @@ namespace CsvExport
 {
     internal class CsvWriter
     {
-        internal void WriteCsv(DataTable SupplierDataTable, string filepath, bool append)
+        internal void WriteCsv(DataTable dataTable, string filepath, bool append)
         {
             string value = null;
 
-            StreamWriter reader = new StreamWriter(filepath, append);
-            int iColCount = SupplierDataTable.Columns.Count;
+            StreamWriter writer = new StreamWriter(filepath, append);
+            int iColCount = dataTable.Columns.Count;
             for (int i = 0; i < iColCount; i++)
             {
-                reader.Write(SupplierDataTable.Columns[i]);
+                writer.Write(dataTable.Columns[i]);
                 if (i < iColCount - 1)
                 {
-                    reader.Write(",");
+                    writer.Write(",");
                 }
             }
-            reader.Write(reader.NewLine);
-            foreach (DataRow row in SupplierDataTable.Rows)
+            writer.Write(writer.NewLine);
+            foreach (DataRow row in dataTable.Rows)
             {
                 for (int i = 0; i < iColCount; i++)
                 {
@@ -35,16 +35,16 @@ namespace CsvExport
                         if (value.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) >= 0)
                             value = "\"" + value.Replace("\"", "\"\"") + "\"";
 
-                        reader.Write(value);
+                        writer.Write(value);
                     }
                     if (i < iColCount - 1)
                     {
-                        reader.Write(",");
+                        writer.Write(",");
                     }
                 }
-                reader.Write(reader.NewLine);
+                writer.Write(writer.NewLine);
             }
-            reader.Close();
+            writer.Close();
         }
     }
 }

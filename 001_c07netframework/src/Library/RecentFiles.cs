@@ -105,7 +105,7 @@ namespace GalneVan.Library
                     msiRecentMenu = new ToolStripMenuItem();
                     msiRecentMenu.Text = p_strPath;
 
-                    msiRecentMenu.Tag = (object)sName;
+                    msiRecentMenu.Tag = sName;
                     msiRecentMenu.Click += new EventHandler(p_method);
 
                     msiRecentFileMenu.DropDownItems.Insert(0,msiRecentMenu);

@@ -263,7 +263,7 @@ namespace GalneVan.Tools.SysDataGridView
                 object _objValue = m_dtCacheSource.Rows[e.RowIndex][e.ColumnIndex];
 
                 if (_objValue.GetType() == typeof(System.Drawing.Image) || _objValue.GetType() == typeof(System.Drawing.Bitmap))
-                    e.Value = (System.Drawing.Bitmap)_objValue;
+                    e.Value = _objValue;
                 else if (_objValue.GetType() == typeof(System.DateTime))
                     e.Value = _objValue.ToString();
                 else
@@ -414,7 +414,7 @@ namespace GalneVan.Tools.SysDataGridView
                 }
 
                 strSort = p_strColName + " " + strOrder;
-                DemotDataGridView(strSort);
+                SortDataGridView(strSort);
             }
             catch
             {
@@ -422,7 +422,7 @@ namespace GalneVan.Tools.SysDataGridView
             }
         }
 
-        private void DemotDataGridView(string strSort)
+        private void SortDataGridView(string strSort)
         {
             try
             {

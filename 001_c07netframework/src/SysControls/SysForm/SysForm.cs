@@ -310,13 +310,13 @@ namespace GalneVan.Tools.SysForm
         {
             if (sender is ToolStripButton)
             {
-                ((ToolStripButton)sender).BackgroundImage = (Image)null;
+                ((ToolStripButton)sender).BackgroundImage = null;
             }
             else
             {
                 Control m_objControl = (Control)sender;
                 if (m_objControl is Button)
-                    ((Button)m_objControl).BackgroundImage = (Image)null;
+                    m_objControl.BackgroundImage = null;
             }
         }
         private void OnMouseEnterHandler(object sender, EventArgs e)
@@ -344,19 +344,19 @@ namespace GalneVan.Tools.SysForm
 
             Assembly myAssembly;
             Stream _imageStream;
-            Image _ProductLogo;
+            Image _ButtonHighlight;
             try
             {
                 
                 myAssembly = Assembly.LoadFrom(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\" + m_dllName);
                 _imageStream = myAssembly.GetManifestResourceStream(m_resourceName);
-                _ProductLogo = new Bitmap(_imageStream);
+                _ButtonHighlight = new Bitmap(_imageStream);
             }
             catch (Exception)
             {
                 return null;
             }
-            return _ProductLogo;
+            return _ButtonHighlight;
 
         }
 
@@ -397,10 +397,10 @@ namespace GalneVan.Tools.SysForm
                 bIsPaintCalled = true;
 
                 this.FormBorderStyle = FormBorderStyle.None;
-                IntPtr _RoundRectRgn = GalneVan.Tools.SysForm.SysForm.CreateRoundRectRgn(0, 0, Width, Height, 50, 50);
+                IntPtr _RoundRectRgn = CreateRoundRectRgn(0, 0, Width, Height, 50, 50);
                 //Change Shape to Rounded
                 this.Region = Region.FromHrgn(_RoundRectRgn);
-                GalneVan.Tools.SysForm.SysForm.DeleteObject(_RoundRectRgn);
+                DeleteObject(_RoundRectRgn);
             }
         }
 

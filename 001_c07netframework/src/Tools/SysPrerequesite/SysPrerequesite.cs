@@ -185,7 +185,7 @@ namespace GalneVan.Tools.SysPrerequesite
 
                 if (this._Requisite.InternetConnection)
                 {
-                    _InternetConnection = _Net();
+                    _InternetConnection = isInternetConnected();
                     DTData(_InternetConnection, "Internet Connection");
                 }
                 if (this._Requisite.AccessToFileSystem)
@@ -209,9 +209,9 @@ namespace GalneVan.Tools.SysPrerequesite
                 this.PrerequisteDataGridView.Columns["Reason"].HeaderText = "";
                 this.PrerequisteDataGridView.Columns["Status"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
                 this.PrerequisteDataGridView.Columns[3].Visible = false;
-                string str = this.PrerequisteDataGridView[2, 0].Value.ToString();
-                string str1 = this.PrerequisteDataGridView[0, 0].Value.ToString();
-                checkStatus(str, str1);
+                string isStatus = this.PrerequisteDataGridView[2, 0].Value.ToString();
+                string requisiteName = this.PrerequisteDataGridView[0, 0].Value.ToString();
+                checkStatus(isStatus, requisiteName);
 
             }
             catch (Exception ex)
@@ -220,7 +220,7 @@ namespace GalneVan.Tools.SysPrerequesite
             }
         }
 
-        private bool _Net()
+        private bool isInternetConnected()
         {
             _InternetConnection = false;
             try
@@ -305,7 +305,7 @@ namespace GalneVan.Tools.SysPrerequesite
 
                 if (this._Requisite.InternetConnection)
                 {
-                    _InternetConnection = _Net();
+                    _InternetConnection = isInternetConnected();
                     DTData(_InternetConnection, "Internet Connection");
                 }
                 if (this._Requisite.AccessToFileSystem)
@@ -329,9 +329,9 @@ namespace GalneVan.Tools.SysPrerequesite
                 this.PrerequisteDataGridView.Columns["Status"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
                 this.PrerequisteDataGridView.Columns[3].Visible = false;
                 
-                string str = this.PrerequisteDataGridView[2, 0].Value.ToString();
-                string str1 = this.PrerequisteDataGridView[0, 0].Value.ToString();
-                checkStatus(str, str1);
+                string isStatus = this.PrerequisteDataGridView[2, 0].Value.ToString();
+                string requisiteName = this.PrerequisteDataGridView[0, 0].Value.ToString();
+                checkStatus(isStatus, requisiteName);
 
             }
             catch (Exception ex)
@@ -717,13 +717,13 @@ namespace GalneVan.Tools.SysPrerequesite
                 RetCode = RegOpenKeyEx((UIntPtr)(uint)RegHive.HKEY_LOCAL_MACHINE,
                                       lpSubKey, 0, (int)(RegSAM.QueryValue | RegSAM.WOW64_64Key), out hkey);
 
-                if (RetCode != (uint)0)
+                if (RetCode != 0)
                 {
                     lpSubKey = @"SOFTWARE\Microsoft\Office\14.0\Word";
                     RetCode = RegOpenKeyEx((UIntPtr)(uint)RegHive.HKEY_LOCAL_MACHINE,
                                     lpSubKey, 0, (int)(RegSAM.QueryValue | RegSAM.WOW64_64Key), out hkey);
 
-                    if (RetCode != (uint)0)
+                    if (RetCode != 0)
                         Retval = false;
                     else
                         Retval = true;
@@ -886,17 +886,17 @@ namespace GalneVan.Tools.SysPrerequesite
 
                 if (Type_Outlook_Application == null)
                 {
-                    RegistryKey TMagNotesKey = null;
+                    RegistryKey officeKey = null;
                     string strVersionForRegCompliance = "Software\\Microsoft\\Office";
                     try
                     {
-                        TMagNotesKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(strVersionForRegCompliance, false);
-                        if (TMagNotesKey != null)
+                        officeKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(strVersionForRegCompliance, false);
+                        if (officeKey != null)
                         {
                             double dblVersion = 0;
                             double dTempVersion = 0;
 
-                            string[] strSubKeys = TMagNotesKey.GetSubKeyNames();
+                            string[] strSubKeys = officeKey.GetSubKeyNames();
                             for (int i = 0; i < strSubKeys.Length; ++i)
                             {
                                 dTempVersion = 0;
@@ -910,15 +910,15 @@ namespace GalneVan.Tools.SysPrerequesite
                                 if (dTempVersion > dblVersion)
                                     dblVersion = dTempVersion;
                             }
-                            TMagNotesKey.Close();
+                            officeKey.Close();
                             if (dblVersion != 0)
                                 Type_Outlook_Application = Type.GetTypeFromProgID("Outlook.Application." + dblVersion.ToString().Replace(",", "."), false);
                         }
                     }
                     catch
                     {
-                        if (TMagNotesKey != null)
-                            TMagNotesKey.Close();
+                        if (officeKey != null)
+                            officeKey.Close();
                     }
 
 
@@ -1158,9 +1158,9 @@ namespace GalneVan.Tools.SysPrerequesite
         {
             if (e.RowIndex > -1)
             {
-                string str1 = this.PrerequisteDataGridView[2, e.RowIndex].Value.ToString();
-                string str2 = this.PrerequisteDataGridView[0, e.RowIndex].Value.ToString();
-                checkStatus(str1, str2);
+                string isStatus = this.PrerequisteDataGridView[2, e.RowIndex].Value.ToString();
+                string requisiteName = this.PrerequisteDataGridView[0, e.RowIndex].Value.ToString();
+                checkStatus(isStatus, requisiteName);
             }
 
         }
@@ -1228,15 +1228,15 @@ namespace GalneVan.Tools.SysPrerequesite
                 else
                     systemFolder = systemFolder + Path.DirectorySeparatorChar + "regsvr32.exe";
 
-                Process RedemptionRegister = new Process();
-                RedemptionRegister.StartInfo.FileName = systemFolder;
-                RedemptionRegister.StartInfo.Arguments = strParamsToPass;
-                RedemptionRegister.StartInfo.UseShellExecute = false;
-                RedemptionRegister.StartInfo.CreateNoWindow = true;
-                RedemptionRegister.StartInfo.RedirectStandardOutput = true;
-                RedemptionRegister.Start();
-                RedemptionRegister.WaitForExit();
-                RedemptionRegister.Close();
+                Process DSOFramerRegister = new Process();
+                DSOFramerRegister.StartInfo.FileName = systemFolder;
+                DSOFramerRegister.StartInfo.Arguments = strParamsToPass;
+                DSOFramerRegister.StartInfo.UseShellExecute = false;
+                DSOFramerRegister.StartInfo.CreateNoWindow = true;
+                DSOFramerRegister.StartInfo.RedirectStandardOutput = true;
+                DSOFramerRegister.Start();
+                DSOFramerRegister.WaitForExit();
+                DSOFramerRegister.Close();
 
                 DSOFramer.FramerControlClass framerCtrl = new DSOFramer.FramerControlClass();
                 _DSOFramer = true;
@@ -1396,9 +1396,9 @@ namespace GalneVan.Tools.SysPrerequesite
         {
             if (e.RowIndex > -1)
             {
-                string str1 = this.PrerequisteDataGridView[2, e.RowIndex].Value.ToString();
-                string str2 = this.PrerequisteDataGridView[0, e.RowIndex].Value.ToString();
-                checkStatus(str1, str2);
+                string isStatus = this.PrerequisteDataGridView[2, e.RowIndex].Value.ToString();
+                string requisiteName = this.PrerequisteDataGridView[0, e.RowIndex].Value.ToString();
+                checkStatus(isStatus, requisiteName);
             }
         }
 

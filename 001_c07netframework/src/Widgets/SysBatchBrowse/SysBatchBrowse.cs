@@ -141,7 +141,7 @@ namespace GalneVan.Widgets.SysBatchBrowse
                         FileAttributes attr = System.IO.File.GetAttributes(files[i]);
                         if ((attr & FileAttributes.Directory) == FileAttributes.Directory)
                         {
-                            DirectoryInfo dir = new DirectoryInfo(files[i].ToString());
+                            DirectoryInfo dir = new DirectoryInfo(files[i]);
                             if (!IsDirectoryEmpty(dir))
                             {
                                 AddFile(files[i]);

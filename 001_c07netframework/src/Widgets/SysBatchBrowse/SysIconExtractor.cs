@@ -34,9 +34,9 @@ namespace GalneVan.Widgets.SysBatchBrowse
         }
 
         [DllImport("shell32.dll", EntryPoint = "SHGetFileInfo")]
-        private static extern IntPtr SHGetFileInfo(string p0, uint p1, ref SysIconExtractor.FileIconInfo p2, uint p3, uint p4);
+        private static extern IntPtr SHGetFileInfo(string pszPath, uint dwFileAttributes, ref SysIconExtractor.FileIconInfo psfi, uint cbFileInfo, uint uFlags);
         [DllImport("user32.dll", EntryPoint = "DestroyIcon")]
-        private static extern bool DestroyIcon(IntPtr p0);
+        private static extern bool DestroyIcon(IntPtr hIcon);
         private struct FileIconInfo
         {
             public IntPtr Handle;
