@@ -274,7 +274,7 @@ namespace ImageViewerPro
                         dr[1] = info.Length / 1024;
                         m_objDataTable.Rows.Add(dr);
                         m_objScanPresenter.gv_Files.DataSource = m_objDataTable;
-                        m_objScanPresenter.getDatatable(m_objDataTable);
+                        m_objScanPresenter.SetDataTable(m_objDataTable);
                     }
                     if(isAlreadyAdded)
                     {

@@ -470,7 +470,7 @@ namespace ImageViewerPro
                 m_objDataTable = new DataTable();
                 m_objPresenter.AddColumsInGridView();
                 m_objPresenter.SetColumnsWidth();
-                getDatatable(m_objDataTable);
+                SetDataTable(m_objDataTable);
                 //COMMON SETTINGS
                 if (Common.IsDemo)
                 {

@@ -321,9 +321,9 @@ namespace ImageViewerPro
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void getDatatable(DataTable p_objDataTable)
+		public void SetDataTable(DataTable p_objDataTable)
 		{
-			string strFunctionName = "getDatatable";
+			string strFunctionName = "SetDataTable";
 			try
 			{
 				m_objDataTable = p_objDataTable;
