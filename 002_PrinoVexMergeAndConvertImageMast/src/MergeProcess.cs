@@ -38,7 +38,7 @@ namespace ImageViewerPro
 
         public static List<string> AddElement = new List<string>();
 
-        Aspose.Pdf.Permissions test;
+        Aspose.Pdf.Permissions m_objPermissions;
 
         public MergeProcess(MergeProcessPresenter p_objMergeProcessPresenter, Scan_Presenter p_objscanPresenter)
         {

@@ -14,7 +14,7 @@ namespace ImageViewerPro
     static class Program
     {
         private static log4net.ILog m_objLogFile;
-        private static Logger.Error m_objLogFile1;
+        private static Logger.Error m_objErrorLog;
 
         /// <summary>
         /// main method

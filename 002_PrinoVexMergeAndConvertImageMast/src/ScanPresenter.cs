@@ -306,10 +306,10 @@ namespace ImageViewerPro
                 {
                     if (Scan_Presenter.ConvertdFiles.ContainsKey(m_objDataTable.Rows[p_rowIndex]["Selected File(s)"].ToString()))
                     {
-                        string path2 = null;
-                        Scan_Presenter.ConvertdFiles.TryGetValue(m_objDataTable.Rows[p_rowIndex]["Selected File(s)"].ToString(), out path2);
-                        if (File.Exists(path2))
-                            File.Delete(path2);
+                        string convertedPath = null;
+                        Scan_Presenter.ConvertdFiles.TryGetValue(m_objDataTable.Rows[p_rowIndex]["Selected File(s)"].ToString(), out convertedPath);
+                        if (File.Exists(convertedPath))
+                            File.Delete(convertedPath);
                         Scan_Presenter.ConvertdFiles.Remove(m_objDataTable.Rows[p_rowIndex]["Selected File(s)"].ToString());
                     }
                 }

@@ -101,11 +101,11 @@ namespace ImageViewerPro
             gears.Location = new System.Drawing.Point((this.Width / 2) - 50, (this.Height / 2) - 100);
             gears.Size = new System.Drawing.Size(73, 68);
             form1.Controls.Add(gears);
-            while (!m_oWorker1.CancellationPending)
+            while (!m_oSpinnerWorker.CancellationPending)
             {
                 form1.Dispose();
             }
-            if (m_oWorker1.CancellationPending)
+            if (m_oSpinnerWorker.CancellationPending)
             {
                 e.Cancel = true;
             }

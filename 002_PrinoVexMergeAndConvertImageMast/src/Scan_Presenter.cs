@@ -35,7 +35,7 @@ namespace ImageViewerPro
 		string m_strclassName = "Scan_Presenter";
 		// To Create Backgroundworker
 		BackgroundWorker m_oWorker;
-		BackgroundWorker m_oWorker1 = new BackgroundWorker();
+		BackgroundWorker m_oSpinnerWorker = new BackgroundWorker();
 		BackgroundWorker m_WorkerPreview;
 		// DataTable object
 		DataTable m_objDataTable = null;

@@ -115,24 +115,24 @@ namespace ImageViewerPro
                 }
 
                 string pdfFilePassword = "";
-                string inputPdfFilePath = row.Cells[0].Value.ToString();
-                MergeProcess obj1 = new MergeProcess(null, null);
+                string inputFilePath = row.Cells[0].Value.ToString();
+                MergeProcess objMerge = new MergeProcess(null, null);
                 Aspose.Pdf.Document doc = null;
 
-                if (Scan_Presenter.ConvertdFiles.ContainsKey(inputPdfFilePath))
+                if (Scan_Presenter.ConvertdFiles.ContainsKey(inputFilePath))
                 {
                     string value;
 
-                    bool result1 = Scan_Presenter.ConvertdFiles.TryGetValue(inputPdfFilePath, out value);
+                    bool result = Scan_Presenter.ConvertdFiles.TryGetValue(inputFilePath, out value);
 
-                    if (result1)
+                    if (result)
                     {
-                        inputPdfFilePath = value;
+                        inputFilePath = value;
                     }
 
                 }
 
-                if (obj1.ConvertImagesWithAspose(inputPdfFilePath, pathString, 0, pdfFilePassword, ref doc, null, true))
+                if (objMerge.ConvertImagesWithAspose(inputFilePath, pathString, 0, pdfFilePassword, ref doc, null, true))
                 {
                     m_success = true;
 
@@ -144,7 +144,7 @@ namespace ImageViewerPro
 
 
                 doc = null;
-                obj1 = null;
+                objMerge = null;
                 frmPreview.m_objLogFile.Error("Last in DoWork");
                 frmPreview.m_objLogFile.Error(m_success);
             }
