@@ -82,11 +82,11 @@ namespace ImageViewerPro
 
                 if (Common.IsDemo)
                 {
-                    this.Text = (string)Common.AppName + " " + Common.VERSION + " - Demo Version";
+                    this.Text = Common.AppName + " " + Common.VERSION + " - Demo Version";
                 }
                 else
                 {
-                    this.Text = (string)Common.AppName + " " + Common.VERSION + " - Full Version";
+                    this.Text = Common.AppName + " " + Common.VERSION + " - Full Version";
                 }
 
                 ScanPresenterObj = new Scan_Presenter(this);

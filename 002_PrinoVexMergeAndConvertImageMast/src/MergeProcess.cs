@@ -3636,10 +3636,10 @@ namespace ImageViewerPro
                 if (Common.isMargin)
                 {
                     pageSettings.Margins = new Margins(
-                     (int)Convert.ToInt16(Common.LeftMargin),
-                     (int)Convert.ToInt16(Common.RightMargin),
-                     (int)Convert.ToInt16(Common.TopMargin),
-                     (int)Convert.ToInt16(Common.BottomMargin));
+                     Convert.ToInt16(Common.LeftMargin),
+                     Convert.ToInt16(Common.RightMargin),
+                     Convert.ToInt16(Common.TopMargin),
+                     Convert.ToInt16(Common.BottomMargin));
                 }
                 pdfView.PrintDocumentWithSettings(pageSettings, printerSettings);
             }

@@ -211,11 +211,11 @@ namespace ImageViewerPro
                     {
                         m_filePath.Add(fileName);
                         DisplayFiles();
-                        ((Control)m_objScanPresenter.btn_Remove).Enabled = true;
-                        ((Control)m_objScanPresenter.btn_removeall).Enabled = true;
-                        ((Control)m_objScanPresenter.sysButton_moveup).Enabled = true;
-                        ((Control)m_objScanPresenter.sysButton_movedown).Enabled = true;
-                        ((Control)m_objScanPresenter.btn_merge).Enabled = true;
+                        m_objScanPresenter.btn_Remove.Enabled = true;
+                        m_objScanPresenter.btn_removeall.Enabled = true;
+                        m_objScanPresenter.sysButton_moveup.Enabled = true;
+                        m_objScanPresenter.sysButton_movedown.Enabled = true;
+                        m_objScanPresenter.btn_merge.Enabled = true;
 
 
                     }

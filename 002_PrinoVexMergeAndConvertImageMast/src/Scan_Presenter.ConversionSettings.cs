@@ -107,7 +107,7 @@ namespace ImageViewerPro
                                 stream = new FileStream(convertedOutpath, FileMode.Open, FileAccess.Read);
                                 pctrbox.Image = new Bitmap(System.Drawing.Image.FromStream(stream));
 
-                                if (!convertedOutpath.ToString().EndsWith(".gif"))
+                                if (!convertedOutpath.EndsWith(".gif"))
                                     stream.Close();
                             }
                         }
@@ -704,7 +704,7 @@ namespace ImageViewerPro
                                         jp2Options.Quality = decimal.ToInt32(ImgQuality.Value);
                                     if (RsizeImgCbox.Checked)
                                     {
-                                        bmp.Resize((int)decimal.ToInt32(SetWidthbox.Value), (int)decimal.ToInt32(SetHeightbox.Value));
+                                        bmp.Resize(decimal.ToInt32(SetWidthbox.Value), decimal.ToInt32(SetHeightbox.Value));
                                     }
                                     bmp.Save(DestPath, jp2Options);
                                 }
@@ -712,10 +712,10 @@ namespace ImageViewerPro
                                 {
                                     WebPOptions webp = new WebPOptions();
                                     if (SetImgQCbox.Checked)
-                                        webp.Quality = (float)decimal.ToInt32(ImgQuality.Value);
+                                        webp.Quality = decimal.ToInt32(ImgQuality.Value);
                                     if (RsizeImgCbox.Checked)
                                     {
-                                        bmp.Resize((int)decimal.ToInt32(SetWidthbox.Value), (int)decimal.ToInt32(SetHeightbox.Value));
+                                        bmp.Resize(decimal.ToInt32(SetWidthbox.Value), decimal.ToInt32(SetHeightbox.Value));
                                     }
                                     bmp.Save(DestPath, webp);
                                 }
@@ -724,7 +724,7 @@ namespace ImageViewerPro
                                     ImageOptionsBase convertedImageOptions = saveType.Value.Clone();
                                     if (RsizeImgCbox.Checked)
                                     {
-                                        bmp.Resize((int)decimal.ToInt32(SetWidthbox.Value), (int)decimal.ToInt32(SetHeightbox.Value));
+                                        bmp.Resize(decimal.ToInt32(SetWidthbox.Value), decimal.ToInt32(SetHeightbox.Value));
                                     }
                                     if (saveType.Key.Equals("gif"))
                                         bmp.Save(DestPath);

@@ -97,7 +97,7 @@ namespace ImageViewerPro
         {
             form1 = new Form1();
             var gears = new PictureBox();
-            gears.Image = (System.Drawing.Image)Properties.Resources.gears_an;
+            gears.Image = Properties.Resources.gears_an;
             gears.Location = new System.Drawing.Point((this.Width / 2) - 50, (this.Height / 2) - 100);
             gears.Size = new System.Drawing.Size(73, 68);
             form1.Controls.Add(gears);

@@ -268,7 +268,7 @@ namespace ImageViewerPro
 				string fileName = row_to_be_copied.Cells[2].Value.ToString();
 				string ImgPath = row_to_be_copied.Cells[0].Value.ToString();
 
-				MergeProcess objMerge = new MergeProcess((MergeProcessPresenter)null, (Scan_Presenter)null);
+				MergeProcess objMerge = new MergeProcess(null, null);
 				Aspose.Pdf.Document pdfdocument = null;
 
 				objMerge.ConvertImagesWithAspose(ImgPath, fileStoragePath, 0, fileName, ref pdfdocument, null, true);
