@@ -3249,7 +3249,6 @@ namespace ImageViewerPro
 
         public string ImageToBase64(string p_sourcefile)
         {
-            string base64String = null;
             string f_Directory = null;
             string newFilePath = null;
 
@@ -3280,9 +3279,7 @@ namespace ImageViewerPro
                         image.Save(m, image.RawFormat);
                         byte[] imageBytes = m.ToArray();
                         // Convert byte[] to Base64 String
-                        base64String = Convert.ToBase64String(imageBytes);
-
-                        return base64String;
+                        return Convert.ToBase64String(imageBytes);
 
                     }
                 }

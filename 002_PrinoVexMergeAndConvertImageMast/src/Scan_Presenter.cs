@@ -530,8 +530,7 @@ namespace ImageViewerPro
 			{
 				using (System.Drawing.Image decodedImage = System.Drawing.Image.FromStream(msPdfDocStream, true))
 				{
-					System.Drawing.Image setImage = new System.Drawing.Bitmap(decodedImage);
-					return setImage;
+					return new System.Drawing.Bitmap(decodedImage);
 				}
 			}
 		}
