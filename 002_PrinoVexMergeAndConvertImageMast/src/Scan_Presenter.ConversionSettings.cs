@@ -24,7 +24,7 @@ namespace ImageViewerPro
         private void sysnext_Click(object sender, EventArgs e)
         {
             Common.StramEmpty = false;
-            Bitmap imageGlobal = null;
+            Bitmap img = null;
             
             try
             {
@@ -56,8 +56,8 @@ namespace ImageViewerPro
                             using (MemoryStream ms = new MemoryStream())
                             {
                                 image.Write(ms, MagickFormat.Jpg);
-                                using (Bitmap decoded = new Bitmap(ms)) imageGlobal = new Bitmap(decoded);
-                                pctrbox.Image = imageGlobal;
+                                using (Bitmap decoded = new Bitmap(ms)) img = new Bitmap(decoded);
+                                pctrbox.Image = img;
                                 ms.Dispose();
                             }
                             image.Dispose();
@@ -573,7 +573,7 @@ namespace ImageViewerPro
                         }
 
                         tempDrectoryPath = tempDrectoryPath + "\\" + Path.GetFileNameWithoutExtension(fileName) + "." + saveType.Key;
-                        tempDrectoryPath = FileisExist(tempDrectoryPath);
+                        tempDrectoryPath = GetUniqueFilePath(tempDrectoryPath);
                         try
                         {
                             using (Aspose.Imaging.Image image = Aspose.Imaging.Image.Load(sourceFileName))
@@ -645,7 +645,7 @@ namespace ImageViewerPro
 
                             if (saveType.Key.Equals(Common.ConversionType.ToLower()))
                             {
-                                DestPath = FileisExist(DestPath + "." + saveType.Key);
+                                DestPath = GetUniqueFilePath(DestPath + "." + saveType.Key);
 
                                 if (Common.IsDemo)
                                 {

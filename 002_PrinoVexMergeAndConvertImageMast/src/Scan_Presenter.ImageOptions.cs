@@ -182,7 +182,7 @@ namespace ImageViewerPro
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public string FileisExist(string path)
+        public string GetUniqueFilePath(string path)
         {
             int n = 0;
             string ex = Path.GetExtension(path); 

@@ -526,9 +526,9 @@ namespace ImageViewerPro
 			// Convert Base64 String to byte[]
 			byte[] imageBytes = Convert.FromBase64String(base64String);
 
-			using (var msPdfDocStream = new System.IO.MemoryStream(imageBytes, 0, imageBytes.Length))
+			using (var msImageStream = new System.IO.MemoryStream(imageBytes, 0, imageBytes.Length))
 			{
-				using (System.Drawing.Image decodedImage = System.Drawing.Image.FromStream(msPdfDocStream, true))
+				using (System.Drawing.Image decodedImage = System.Drawing.Image.FromStream(msImageStream, true))
 				{
 					return new System.Drawing.Bitmap(decodedImage);
 				}
