@@ -278,7 +278,7 @@ namespace ImageViewerPro
         public void ConvertImages(string p_destinationPath, string p_sourcePath)
         {
             int ll_processedSourceCounter = 0;
-            string ls_FunctionName = "unlockPDFFiles";
+            string ls_FunctionName = "ConvertImages";
             List<string> p_sourceFileList = new List<string>();
             int ll_currentIndex = 0;
 

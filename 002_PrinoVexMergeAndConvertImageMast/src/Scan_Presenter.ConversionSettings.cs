@@ -208,7 +208,7 @@ namespace ImageViewerPro
                 }
 
                 Common.ConvertCall = true;
-                unlockPDF();
+                StartConversion();
             }
             catch (Exception ex)
             {

@@ -182,12 +182,12 @@ namespace ImageViewerPro
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-            private void unlockPDF()
+            private void StartConversion()
         {
             Common.merge = true;
             try
             {
-                string methodName = "btn_unlockPDF_Click";
+                string methodName = "StartConversion";
                 try
                 {
                     if (Common.IsDemo)
@@ -226,7 +226,7 @@ namespace ImageViewerPro
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name: unlockPDF()" + ex);
+                m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name: StartConversion()" + ex);
             }
         }
 

@@ -15,7 +15,7 @@ namespace ImageViewerPro.Tests
 {
     /// <summary>
     /// Convert (jobs P6-P8) the way the user runs it: files added to the list, the settings tab set,
-    /// Convert pressed (btnconvert_Click -> setCommonSettings -> unlockPDF -> MergeProcessPresenter ->
+    /// Convert pressed (btnconvert_Click -> setCommonSettings -> StartConversion -> MergeProcessPresenter ->
     /// MergeProcess -> the stand-ins), the status tab run to its end, and the files written read back.
     /// The code builds Windows paths, so the output folder is "&lt;dest&gt;\PrinoVex Image Converter" and
     /// its files are "&lt;dest&gt;\PrinoVex Image Converter\x.pdf", both beside &lt;dest&gt; (NOTES.md).
