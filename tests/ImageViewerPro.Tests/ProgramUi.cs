@@ -107,6 +107,8 @@ namespace ImageViewerPro.Tests
 
         public DialogAnswerer(params string[] p_arrButtons)
         {
+            // Mono's file dialog opens on the Desktop folder and, where that is missing (a fresh machine), stops on an alert.
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             m_queButtons = new Queue<string>(p_arrButtons);
             m_strLast = p_arrButtons.Length > 0 ? p_arrButtons[p_arrButtons.Length - 1] : "OK";
             m_setBefore = new HashSet<Form>(Application.OpenForms.Cast<Form>());
